@@ -1,0 +1,17 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    [Serializable]
+    [CollectionDataContract]
+    [XmlRoot("CategoryReservationCollection")]
+
+    public class CategoryReservationCollection : Collection<CategoryReservation>
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALLALIN.RezLink.BusinessEntities.CustomerIntegrationBusinessEntities
+{
+    public class AdditionalPassengerObj
+    {
+        public string AdditionalPaxLastName;
+        public string AdditionalPaxFirstName;
+        public string AdditionalPaxPhoneNumber;
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALLALIN.RezLink.BusinessEntities.CustomerIntegrationBusinessEntities
+{
+    public class AuthenticationObj
+    {
+        public string AccountNumber;
+        public string UserName;
+        public string Password;
+    }
+}

@@ -1,0 +1,24 @@
+using System.Xml.Serialization;
+
+
+namespace JALLALIN.RezLink.BusinessEntities.CustomerIntegrationBusinessEntities
+{
+    [XmlRoot()]
+    [System.Serializable()]
+    public class DaldaTiaBookingResponse
+    {
+        [XmlElement()]
+        public int AscBookingAgentID
+        {
+            get;
+            set;
+        }
+
+        [XmlElement()]
+        public int AscPaxID
+        {
+            get;
+            set;
+        }
+    }
+}

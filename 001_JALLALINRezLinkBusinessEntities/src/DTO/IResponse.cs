@@ -1,0 +1,9 @@
+namespace JALLALIN.RezLink.BusinessEntities.DTO
+{
+    public interface IResponse
+    {
+        string StatusCode { get; set; }
+
+        string StatusMessage { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using JALLALIN.RezLink.BusinessEntities;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    public class FlightBridgeGroundOrderResponse
+    {
+        public Reservation Reservation { get; set; }
+        public int IntegrationPartnerID { get; set; }
+        public string ReturnMessage { get; set; }
+
+
+    }
+}

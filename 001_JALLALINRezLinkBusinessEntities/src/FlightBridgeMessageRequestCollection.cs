@@ -1,0 +1,10 @@
+using JALLALIN.RezLink.BusinessEntities;
+using System.Collections.ObjectModel;
+
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    public class FlightBridgeMessageRequestCollection : Collection<FlightBridgeMessageRequest>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALLALIN.RezLink.BusinessEntities.Interfaces
+{
+    public interface IHasAscGreeterIDString
+    {
+        string AscGreeterID { get; set; }
+
+        string AscGreeterSecureID { get; set; }
+    }
+}

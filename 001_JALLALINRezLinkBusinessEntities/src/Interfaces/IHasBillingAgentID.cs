@@ -1,0 +1,9 @@
+namespace JALLALIN.RezLink.BusinessEntities.Interfaces
+{
+    public interface IHasBillingAgentID
+    {
+        int BillingAgentID { get; set; }
+
+        string BillingAgentSecureID { get; set; }
+    }
+}

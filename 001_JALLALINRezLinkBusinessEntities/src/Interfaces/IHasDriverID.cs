@@ -1,0 +1,9 @@
+namespace JALLALIN.RezLink.BusinessEntities.Interfaces
+{
+    public interface IHasDriverID
+    {
+        int DriverID { get; set; }
+
+        string DriverSecureID { get; set; }
+    }
+}

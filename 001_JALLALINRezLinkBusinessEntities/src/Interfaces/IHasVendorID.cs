@@ -1,0 +1,9 @@
+namespace JALLALIN.RezLink.BusinessEntities.Interfaces
+{
+    public interface IHasVendorID
+    {
+        int VendorID { get; set; }
+
+         string VendorSecureID { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Xml.Serialization;
+using JALLALIN.RezLink.Serialization;
+using System.Runtime.Serialization;
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    /// <summary>
+    /// Implementation Collection class for MysteryRideCollection
+    /// </summary>
+    [Serializable]
+    [XmlRoot(ElementName = "MysteryRideCollection")]
+    [CollectionDataContract]
+    public class MysteryRideCollection : Collection<MysteryRide>
+    {
+        #region Public Methods
+
+        /// <summary>
+        /// This public method converts the collection of MysteryRide to its xml representation i.e. string
+        /// </summary>
+        /// <returns>string</returns>
+        public String ToXmlString()
+        {
+
+            return XmlSerializerDeserializer.GetSerializedXmlString(this).ToString();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,8 @@
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    public class NYCEliteUpdateResponseObj
+    {
+        public string StatusCode { get; set; }
+        public string StatusMessage { get; set; }
+    }
+}

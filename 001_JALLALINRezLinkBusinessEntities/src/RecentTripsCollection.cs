@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    [CollectionDataContract]
+    [XmlRoot(Namespace = "", ElementName = "RecentTripsCollection")]
+    public class RecentTripsCollection : Collection<AddressBook>
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using JALLALIN.RezLink.Serialization;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    [Serializable, CollectionDataContract()]
+    [XmlRoot(Namespace = "", ElementName = "SurveyCollection")]
+    public class SurveyCollection : Collection<Survey>
+    {
+        public string ToXmlString()
+        {
+            return XmlSerializerDeserializer.GetSerializedXmlString(this).ToString();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using System.Collections.ObjectModel;
+using System.Xml.Serialization;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    [System.Serializable] 
+    [CollectionDataContract ]
+    [XmlRoot("VehicleColorCollection")]
+    public class VehicleColorCollection : Collection < VehicleColor >
+    {
+    }
+}

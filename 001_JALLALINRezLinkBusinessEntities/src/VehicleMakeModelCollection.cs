@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+using System.Collections.ObjectModel;
+using JALLALIN.RezLink.Serialization;
+using System.Xml.Serialization;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    [System.Serializable]
+    [CollectionDataContract]
+    [XmlRoot(Namespace = "", ElementName = "VehicleMakeModelCollection")]
+    public class VehicleMakeModelCollection:Collection<VehicleMakeModel>
+    {
+        public string ToXmlString()
+        {
+            return XmlSerializerDeserializer.GetSerializedXmlString(this).ToString();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Runtime.Serialization;
+using System.Collections.ObjectModel;
+using JALLALIN.RezLink.Serialization;
+using System.Xml.Serialization;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    [System.Serializable]
+    [CollectionDataContract]
+    [XmlRoot("VehicleMinCancelHoursCollection")]
+    public class VehicleMinCancelHoursCollection : Collection<VehicleMinCancelHours>
+    {
+        public string ToXmlString()
+        {
+            return XmlSerializerDeserializer.GetSerializedXmlString(this).ToString();
+        }
+
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+using System.Collections.ObjectModel;
+using System.Xml.Serialization;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    
+    [System.Serializable]
+    [CollectionDataContract]
+    [XmlRoot(ElementName = "VendorConfirmationCollection")]
+    public  class VendorConfirmationCollection : Collection<VendorConfirmation>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    using System.Runtime.Serialization;
+    using System.Xml.Serialization;
+    using System.Collections.ObjectModel;
+
+    [CollectionDataContract()]
+    [XmlRoot(Namespace = "", ElementName = "VendorOverLapReservationsCollection")]
+    public class VendorOverLapReservationsCollection : Collection<VendorOverLapReservations>
+    {
+
+    }
+}

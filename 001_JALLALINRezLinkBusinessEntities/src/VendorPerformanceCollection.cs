@@ -1,0 +1,22 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+
+using JALLALIN.RezLink.Serialization;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    [Serializable]
+    [CollectionDataContract()]
+    [XmlRoot("VendorPerformanceCollection")]
+    public class VendorPerformanceCollection : Collection<VendorPerformance>
+    {
+        public string ToXmlString()
+        {
+            return XmlSerializerDeserializer.GetSerializedXmlString(this).ToString();
+        }
+    }
+
+}

@@ -1,0 +1,6 @@
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    class WebsiteUsersMessage
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using JALLALIN.RezLink.Serialization;
+
+namespace JALLALIN.RezLink.BusinessEntities
+{
+    [CollectionDataContract]
+    [XmlRoot(ElementName = "WorkQueueActionTypeCollection")]
+    public class WorkQueueActionTypeCollection : Collection<WorkQueueActionType>
+    {
+        #region Public Methods
+
+        /// <summary>
+        /// Returns the xml string for the current object
+        /// </summary>
+        /// <returns></returns>
+        public string ToXmlString()
+        {
+            return XmlSerializerDeserializer.GetSerializedXmlString(this).ToString();
+        }
+
+        #endregion
+    }
+}
