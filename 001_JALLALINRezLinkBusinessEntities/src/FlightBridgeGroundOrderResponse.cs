@@ -1,4 +1,5 @@
 using JALLALIN.RezLink.BusinessEntities;
+using JALLALIN.RezLink.BusinessEntities.VendorIntegrationBusinessEntities;
 
 namespace JALLALIN.RezLink.BusinessEntities
 {

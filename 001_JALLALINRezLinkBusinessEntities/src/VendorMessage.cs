@@ -234,7 +234,7 @@ namespace JALLALIN.RezLink.BusinessEntities
         public string VendorInstructions { get; set; }
         [DataMember()]
         [XmlArray()]
-        public OverlapReservationCollection OverlapReservationCollection { get; set; }
+        public VendorOverLapReservationsCollection OverlapReservationCollection { get; set; }
 
     }
 }

@@ -258,7 +258,7 @@ namespace JALLALIN.RezLink.BusinessEntities
 
         [XmlArrayItem()]
         [DataMember()]
-        public AccountAssociateCollection AccountAssociateCollection { get; set; }
+        public AssociatesCollection AccountAssociateCollection { get; set; }
         [XmlArrayItem()]
         [DataMember()]
         public WebsiteUserPasswordCollection WebsiteUserPasswordCollection { get; set; }

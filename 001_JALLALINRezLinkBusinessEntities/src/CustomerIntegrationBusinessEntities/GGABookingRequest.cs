@@ -15,6 +15,6 @@ namespace JALLALIN.RezLink.BusinessEntities.CustomerIntegrationBusinessEntities
         }
 
         [XmlArrayItem()]
-        public AccountAssociateCollection AccountAssociateCollection { get; set; }
+        public AssociatesCollection AccountAssociateCollection { get; set; }
     }
 }
