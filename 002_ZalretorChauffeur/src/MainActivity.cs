@@ -40,7 +40,7 @@ namespace Zalretor.Chauffeur
             }
 
             CreateNotificationChannelIfNeeded();
-            ApplicationContext.UserChanged += UserChanged;
+            Entities.ApplicationContext.UserChanged += UserChanged;
         }
 
         protected override void OnNewIntent(Intent intent)
@@ -68,7 +68,7 @@ namespace Zalretor.Chauffeur
 
         private void UserChanged(object sender, EventArgs e)
         {
-            if (ApplicationContext.ActiveUser != null && !DoorStopService.IsRunning)
+            if (Entities.ApplicationContext.ActiveUser != null && !DoorStopService.IsRunning)
             {
                 StartService(new Android.Content.Intent(Android.App.Application.Context, typeof(DoorStopService)));
             }
@@ -87,8 +87,8 @@ namespace Zalretor.Chauffeur
         {
             try
             {
-                ApplicationContext.ActiveUser = null;
-                ApplicationContext.UserChanged -= UserChanged;
+                Entities.ApplicationContext.ActiveUser = null;
+                Entities.ApplicationContext.UserChanged -= UserChanged;
             }
             catch (Exception)
             {

@@ -5,7 +5,7 @@ using Android.Graphics;
 using Zalretor.Chauffeur.Helpers;
 using AndroidX.Core.App;
 using Firebase.Messaging;
-using Resource = Zalretor.Chauffeur.Maui.Platforms.Android.Resource;
+using Resource = Zalretor.Chauffeur.Resource;
 
 namespace Zalretor.Chauffeur.Platform
 {

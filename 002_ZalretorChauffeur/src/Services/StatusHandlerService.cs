@@ -5,6 +5,7 @@ using Zalretor.Chauffeur.Helpers;
 using Zalretor.Chauffeur.Interfaces;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices.Sensors;
+using Location = Microsoft.Maui.Devices.Sensors.Location;
 using OpenNETCF.IoC;
 using System;
 using System.ComponentModel;

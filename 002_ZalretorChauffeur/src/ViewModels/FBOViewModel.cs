@@ -2,6 +2,7 @@ using System;using System.Collections.Generic;using System.Linq;using System.Tex
 using OpenNETCF.MVVM;using Zalretor.Chauffeur.Entities;using Microsoft.Maui.Controls;using System.Collections.ObjectModel;
 using System.Windows.Input;using OpenNETCF.IoC;using Zalretor.Chauffeur.Services;using Zalretor.Chauffeur.Entities.API;
 using Zalretor.Chauffeur.Views;using Zalretor.Chauffeur.Controls;
+using Location = Zalretor.Chauffeur.Entities.API.Location;
 
 namespace Zalretor.Chauffeur.ViewModels
 {

@@ -1,4 +1,5 @@
 using Zalretor.Chauffeur.Constants;
+using Zalretor.Chauffeur.Entities;
 using Zalretor.Chauffeur.Entities.API;
 using Zalretor.Chauffeur.Interfaces;
 using Zalretor.Chauffeur.Services;

@@ -17,6 +17,7 @@ using Microsoft.Maui.Controls;
 using Zalretor.Chauffeur.Models;
 using Zalretor.Chauffeur.Interfaces;
 using Microsoft.Maui.Platform;
+using Survey = JALLALIN.RezLink.BusinessEntities.Survey;
 
 namespace Zalretor.Chauffeur.ViewModels
 {
@@ -58,6 +59,7 @@ namespace Zalretor.Chauffeur.ViewModels
         {
             m_aggregator = RootWorkItem.Services.GetOrCreate<DataAggregatorService>();
             apiService = RootWorkItem.Services.GetOrCreate<IAPIService>();
+            NavigationService.GetViewModel<SurveyViewModel>().Accepted += SurveyVM_Accepted;
         }
 
         #endregion

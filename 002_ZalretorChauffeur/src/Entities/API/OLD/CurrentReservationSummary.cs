@@ -1,4 +1,4 @@
-namespace Zalretor.Chauffeur.Entities.API.OLD
+namespace Zalretor.Chauffeur.Entities.API
 {
     using System;
     using Newtonsoft.Json;
