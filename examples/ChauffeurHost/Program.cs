@@ -38,7 +38,7 @@ namespace ChauffeurHost
             string token = args.Length > 3 ? args[3] : "token-" + user;
             var b2c = new B2CSignIn.B2CSignInStandIn(user, name, token);
             RootWorkItem.Services.Add<Microsoft.Identity.Client.IMsalHttpClientFactory>(b2c);
-            RootWorkItem.Services.Add<Microsoft.Identity.Client.ICustomWebUi>(b2c);
+            RootWorkItem.Services.Add<Microsoft.Identity.Client.Extensibility.ICustomWebUi>(b2c);
 
             // Android starts the application, then its main activity
             new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();

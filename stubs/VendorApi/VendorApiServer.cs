@@ -461,12 +461,13 @@ namespace VendorApi
 
         private Reply Activity(JObject user, string id, JObject body)
         {
+            // recorded even when the trip is no longer listed (the app would otherwise keep resending it)
+            List(user, "Activities").Add(body);
             var reservation = Find(user, "CurrentReservations", id);
             if (reservation == null)
             {
-                return Status("01", "Unknown reservation");
+                return Status(Ok);
             }
-            List(reservation, "Activities").Add(body);
             var state = EnumName(body["State"], ReservationStates);
             var time = Time(body["TimeStamp"]);
             if (state != null)
@@ -485,16 +486,19 @@ namespace VendorApi
 
         private Reply TripState(JObject user, string id, JToken stateToken, JToken timeToken)
         {
-            var reservation = Find(user, "CurrentReservations", id);
             var state = EnumName(stateToken, TripStates);
-            if (reservation == null || state == null)
+            if (state == null)
             {
-                return Status("01", "Unknown reservation or state");
+                return Status("01", "Unknown trip state");
             }
             var time = Time(timeToken);
-            reservation["ReservationStatus"] = state;
-            SetTripTime(reservation, state == "ChauffeurOnLocation" ? "OnLocationTimeUTC" : state == "PassengerBoarded" ? "POBTimeUTC"
-                : state == "PassengerAlighted" || state == "TripCompleted" ? "DroppedTimeUTC" : null, time);
+            var reservation = Find(user, "CurrentReservations", id);
+            if (reservation != null)
+            {
+                reservation["ReservationStatus"] = state;
+                SetTripTime(reservation, state == "ChauffeurOnLocation" ? "OnLocationTimeUTC" : state == "PassengerBoarded" ? "POBTimeUTC"
+                    : state == "PassengerAlighted" || state == "TripCompleted" ? "DroppedTimeUTC" : null, time);
+            }
             user["TripState"] = new JObject { ["ReservationID"] = id, ["TripProcessState"] = Array.IndexOf(TripStates, state), ["TimeStamp"] = time };
             return Status(Ok);
         }

@@ -64,6 +64,11 @@ namespace Zalretor.Chauffeur.Services
 
 		public DataAggregatorService()
 		{
+			// the vendor API, or the mock session when "Use Mocks" is on
+			if (RootWorkItem.Services.Get<IAPIService>() == null)
+			{
+				RootWorkItem.Services.Add<IAPIService>(new LLMAPI.LLMAPIService(AppSettings.UseMockEnvironment ? null : new Uri(AppSettings.APIAddress)));
+			}
 			m_summaries = new DataCache<CurrentReservationSummary>(FetchCurrentReservations, s => s.ReservationID, MinimumRefreshAge);
 			m_summaries.Updated += (s, time) =>
 			{

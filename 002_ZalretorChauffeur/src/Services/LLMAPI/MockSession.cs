@@ -214,12 +214,13 @@ public class MockSession : ISession
     {
         lock (m_lock)
         {
+            // kept even when the trip is no longer listed
+            Activities.Add(reservationActivity);
             var summary = Find(reservationActivity.ReservationID);
             if (summary == null)
             {
-                return Task.FromResult(false);
+                return Task.FromResult(true);
             }
-            Activities.Add(reservationActivity);
             var time = reservationActivity.TimeStamp == default ? DateTime.UtcNow : reservationActivity.TimeStamp.ToUniversalTime();
             switch (reservationActivity.State)
             {
@@ -325,12 +326,13 @@ public class MockSession : ISession
     {
         lock (m_lock)
         {
+            var time = log.TimeStamp == default ? DateTime.UtcNow : log.TimeStamp.ToUniversalTime();
+            m_tripStatus = new TripStatusMessage { ReservationID = log.ReservationID, TripProcessState = log.TripProcessState, TimeStamp = time };
             var summary = Find(log.ReservationID);
             if (summary == null)
             {
-                return Task.FromResult(false);
+                return Task.FromResult(true);
             }
-            var time = log.TimeStamp == default ? DateTime.UtcNow : log.TimeStamp.ToUniversalTime();
             switch (log.TripProcessState)
             {
                 case TripProcessState.ChauffeurOnLocation:
@@ -345,7 +347,6 @@ public class MockSession : ISession
                     break;
             }
             summary.ReservationStatus = log.TripProcessState.ToString();
-            m_tripStatus = new TripStatusMessage { ReservationID = log.ReservationID, TripProcessState = log.TripProcessState, TimeStamp = time };
             return Task.FromResult(true);
         }
     }

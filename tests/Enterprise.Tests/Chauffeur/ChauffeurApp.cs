@@ -1,0 +1,93 @@
+using System.Diagnostics;
+using Android.Runtime;
+using B2CSignIn;
+using Microsoft.Identity.Client;
+using Microsoft.Identity.Client.Extensibility;
+using Newtonsoft.Json.Linq;
+using OpenNETCF.IoC;
+using OpenNETCF.MVVM;
+using VendorApi;
+using Zalretor.Chauffeur;
+using Zalretor.Chauffeur.Services;
+using Zalretor.Chauffeur.ViewModels;
+using Xunit;
+
+namespace Enterprise.Tests.Chauffeur
+{
+    // Starts the app once per test run as the Android host does, against the vendor API stand-in (in-process, on
+    // 127.0.0.1, with data the tests write) and the sign-in stand-in.
+    internal static class ChauffeurApp
+    {
+        private static readonly object s_lock = new object();
+        private static bool s_started;
+
+        public static VendorApiServer Api { get; private set; }
+
+        public static JObject Data => Api.Data;
+
+        public static JObject Driver => (JObject)Data["Users"][0];
+
+        public static void Start()
+        {
+            lock (s_lock)
+            {
+                if (s_started)
+                {
+                    return;
+                }
+                string dataFile = Path.Combine(Path.GetTempPath(), "chauffeur-tests-" + Guid.NewGuid().ToString("N") + ".json");
+                File.WriteAllText(dataFile, TestData());
+                Api = VendorApiServer.Start(0, dataFile);
+                AppSettings.APIAddress = Api.BaseAddress;
+
+                var signIn = new B2CSignInStandIn("driver1", "Dana Driver", "token-driver1");
+                RootWorkItem.Services.Add<IMsalHttpClientFactory>(signIn);
+                RootWorkItem.Services.Add<ICustomWebUi>(signIn);
+
+                new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();
+                new Android.App.Instrumentation().CallActivityOnCreate(new MainActivity(), null);
+                s_started = true;
+            }
+        }
+
+        // The app signs in by itself at start; the driver then picks the first account (the data has two).
+        public static void LogIn()
+        {
+            Start();
+            var login = NavigationService.GetViewModel<LoginViewModel>();
+            if (Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null)
+            {
+                return;
+            }
+            WaitFor(() => login.AccountListIsVisible || Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null);
+            if (login.AccountListIsVisible)
+            {
+                login.OnAcceptAccountClicked.Execute(login.AccountList[0]);
+            }
+            WaitFor(() => Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null);
+        }
+
+        public static T Aggregator<T>(Func<DataAggregatorService, T> get) => get(RootWorkItem.Services.Get<DataAggregatorService>());
+
+        public static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting for the app");
+                Thread.Sleep(100);
+            }
+        }
+
+        // the vendor API's data: the stand-in's sample store, which the tests change through the app
+        private static string TestData()
+        {
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
+            {
+                root = Path.GetDirectoryName(root);
+            }
+            return File.ReadAllText(Path.Combine(root, "stubs", "VendorApi", "sample-data.json"));
+        }
+    }
+}

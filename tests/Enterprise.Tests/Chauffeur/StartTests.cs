@@ -1,0 +1,40 @@
+using Microsoft.Maui.Controls;
+using OpenNETCF.IoC;
+using OpenNETCF.MVVM;
+using Zalretor.Chauffeur.Entities;
+using Zalretor.Chauffeur.Interfaces;
+using Zalretor.Chauffeur.ViewModels;
+using Zalretor.Chauffeur.Views;
+using Xunit;
+
+namespace Enterprise.Tests.Chauffeur
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartShowsLoginWithPlatformServices()
+        {
+            ChauffeurApp.Start();
+
+            Assert.IsType<LoginView>(Application.Current.MainPage);
+            Assert.NotNull(RootWorkItem.Services.Get<IPlatform>());
+            Assert.NotNull(RootWorkItem.Services.Get<ILogService>());
+            Assert.NotNull(RootWorkItem.Services.Get<IDataStore>());
+        }
+
+        [Fact]
+        public void SignInAndLogInShowsHomeForTheChosenAccount()
+        {
+            ChauffeurApp.Start();
+            var login = NavigationService.GetViewModel<LoginViewModel>();
+
+            ChauffeurApp.LogIn();
+
+            Assert.Equal("driver1", ApplicationContext.ActiveUser.Username);
+            // the account list is sorted by name: "Zalretor Airport Cars" (102) comes first
+            Assert.Equal("102", ApplicationContext.SelectedAccount.AccountID);
+            ChauffeurApp.WaitFor(() => NavigationService.CurrentView is HomePage || Application.Current.MainPage is NavigationPage);
+            Assert.False(login.AccountListIsVisible);
+        }
+    }
+}
