@@ -60,6 +60,8 @@ namespace Enterprise.Tests.Chauffeur
                 return;
             }
             WaitFor(() => login.AccountListIsVisible || Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null);
+            // App shows LoginView as home two seconds after start; the driver picks an account after that
+            Thread.Sleep(2500);
             if (login.AccountListIsVisible)
             {
                 login.OnAcceptAccountClicked.Execute(login.AccountList[0]);

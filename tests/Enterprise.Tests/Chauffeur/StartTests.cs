@@ -33,7 +33,8 @@ namespace Enterprise.Tests.Chauffeur
             Assert.Equal("driver1", ApplicationContext.ActiveUser.Username);
             // the account list is sorted by name: "Zalretor Airport Cars" (102) comes first
             Assert.Equal("102", ApplicationContext.SelectedAccount.AccountID);
-            ChauffeurApp.WaitFor(() => NavigationService.CurrentView is HomePage || Application.Current.MainPage is NavigationPage);
+            ChauffeurApp.WaitFor(() => Application.Current.MainPage is NavigationPage);
+            Assert.IsType<HomeWrapView>(Application.Current.MainPage.Navigation.NavigationStack[0]);
             Assert.False(login.AccountListIsVisible);
         }
     }
