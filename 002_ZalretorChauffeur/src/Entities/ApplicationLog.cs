@@ -16,6 +16,11 @@ namespace Zalretor.Chauffeur.Entities
 
         public void Debug(string source, string message)
         {
+            // debug entries are written only while the logging settings' "DebugLogging" switch is on
+            if (!Microsoft.Maui.Storage.Preferences.Default.Get("DebugLogging", false))
+            {
+                return;
+            }
             Write(Zalretor.Chauffeur.Constants.LogLevel.Debug, source, message);
         }
 

@@ -298,7 +298,7 @@ namespace Zalretor.Chauffeur.ViewModels
             var completedSurveys = AggregatorService?
                 .SurveyData?
                 .Value?
-                .Where(s => s.SurveyQuestionCollection.Any(q => completedQuestionIds.Contains(q.QuestionID)));
+                .Where(s => s.SurveyQuestionCollection?.Any(q => completedQuestionIds.Contains(q.QuestionID)) == true);
             var completeSurveyIDs = completedSurveys?
                 .Select(s => s.SurveyID)
                 .ToList();

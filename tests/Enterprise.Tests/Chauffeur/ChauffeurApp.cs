@@ -25,6 +25,9 @@ namespace Enterprise.Tests.Chauffeur
 
         public static JObject Data => Api.Data;
 
+        // the page on screen right after Android started the app
+        public static Microsoft.Maui.Controls.Page FirstPage { get; private set; }
+
         public static JObject Driver => (JObject)Data["Users"][0];
 
         public static void Start()
@@ -46,6 +49,7 @@ namespace Enterprise.Tests.Chauffeur
 
                 new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();
                 new Android.App.Instrumentation().CallActivityOnCreate(new MainActivity(), null);
+                FirstPage = Microsoft.Maui.Controls.Application.Current.MainPage;
                 s_started = true;
             }
         }

@@ -16,7 +16,7 @@ namespace Enterprise.Tests.Chauffeur
         {
             ChauffeurApp.Start();
 
-            Assert.IsType<LoginView>(Application.Current.MainPage);
+            Assert.IsType<LoginView>(ChauffeurApp.FirstPage);
             Assert.NotNull(RootWorkItem.Services.Get<IPlatform>());
             Assert.NotNull(RootWorkItem.Services.Get<ILogService>());
             Assert.NotNull(RootWorkItem.Services.Get<IDataStore>());

@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using OpenNETCF.MVVM;
+using Zalretor.Chauffeur.ViewModels;
+using Xunit;
+
+namespace Enterprise.Tests.Chauffeur.Jobs
+{
+    // Job 4: immediate actions, their survey and their confirmation.
+    public class ImmediateActionJobTests
+    {
+        [Fact]
+        public void ConfirmingAnActionWithADriverAndASurveyAssignsTheTrip()
+        {
+            ChauffeurApp.LogIn();
+            string id = AddActionWithSurvey();
+            var list = NavigationService.GetViewModel<ImmediateActionsViewModel>();
+            var details = NavigationService.GetViewModel<ImmediateActionDetailsViewModel>();
+            var survey = NavigationService.GetViewModel<SurveyViewModel>();
+            list.RefreshCommand.Execute(null);
+            ChauffeurApp.WaitFor(() => list.ImmediateActions?.Any(a => a.ReservationID == id) == true);
+
+            // the action's survey comes first
+            list.ItemSelected = list.ImmediateActions.First(a => a.ReservationID == id);
+            ChauffeurApp.WaitFor(() => survey.SurveyData?.SurveyTitle == "Pickup check " + id && survey.Questions.Length == 1);
+            survey.Questions[0].IsChecked = true;
+            survey.OnAcceptClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => details.SurveyResponses.Count == 1);
+
+            details.DriverClicked.Execute(null);
+            Assert.True(details.DriverListIsVisible);
+            details.OnAcceptDriverClicked.Execute(details.ItemList.First(i => i.ItemName == "Sam Second"));
+            details.ConfirmActionCommand.Execute(null);
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["CurrentReservations"].Any(r => (string)r["ReservationID"] == id));
+            Assert.Equal("502", (string)ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == id)["ascDriverID"]);
+            Assert.DoesNotContain(ChauffeurApp.Driver["ImmediateActions"], a => (string)a["ReservationID"] == id);
+            // the responses were posted and the server said saved (the app keeps them otherwise)
+            Assert.NotEmpty(ChauffeurApp.Driver["SurveyResponses"]);
+            Assert.Empty(details.SurveyResponses);
+        }
+
+        // an action of its own type with a one-question survey for that type
+        private static string AddActionWithSurvey()
+        {
+            string id = (DateTime.UtcNow.Ticks % 100000000).ToString();
+            string type = "Driver check " + id;
+            lock (ChauffeurApp.Data)
+            {
+                ((JArray)ChauffeurApp.Data["Surveys"]).Add(new JObject
+                {
+                    ["SurveyID"] = 100, ["SurveyType"] = "Checklist", ["SurveyTitle"] = "Pickup check " + id,
+                    ["SurveyActionTypeCollection"] = new JArray { new JObject { ["SurveyID"] = 100, ["ActionType"] = type } },
+                    ["SurveyQuestionCollection"] = new JArray { new JObject { ["SurveyID"] = 100, ["QuestionID"] = 1000, ["Question"] = "Name board ready?" } }
+                });
+                ((JArray)ChauffeurApp.Driver["ImmediateActions"]).Add(new JObject
+                {
+                    ["Action"] = 2, ["ActionType"] = type, ["ReservationID"] = id, ["ReservationNumber"] = "R-" + id,
+                    ["PickupDateTime"] = "2030-06-05T07:00:00", ["PassengerName"] = "Dora Dean", ["PriceLevelID"] = "1",
+                    ["Details"] = new JObject
+                    {
+                        ["ReservationSecureID"] = "S-" + id, ["ReferenceNumber"] = "R-" + id, ["CompanyName"] = "Zalretor", ["Market"] = "NYC",
+                        ["DriverCollection"] = new JArray { new JObject { ["DriverID"] = "501", ["DriverName"] = "Dana Driver" }, new JObject { ["DriverID"] = "502", ["DriverName"] = "Sam Second" } },
+                        ["locationCollection"] = new JArray { new JObject { ["SeqNo"] = "1", ["LocationSummary"] = "EWR Terminal A, Newark, NJ" } }
+                    }
+                });
+            }
+            ChauffeurApp.Aggregator(a => a.SurveyData.Update(true)).Wait();
+            ChauffeurApp.Aggregator(a => a.ImmediateActions.Update(true)).Wait();
+            return id;
+        }
+    }
+}

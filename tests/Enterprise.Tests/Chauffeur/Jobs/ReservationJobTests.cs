@@ -1,0 +1,172 @@
+using System;
+using System.Linq;
+using Android.Content;
+using Android.StandIn;
+using Microsoft.Maui.Controls;
+using Newtonsoft.Json.Linq;
+using OpenNETCF.MVVM;
+using Zalretor.Chauffeur.Constants;
+using Zalretor.Chauffeur.Controls;
+using Zalretor.Chauffeur.Entities;
+using Zalretor.Chauffeur.ViewModels;
+using Xunit;
+
+namespace Enterprise.Tests.Chauffeur.Jobs
+{
+    // Jobs 5 and 6: market reservations and current reservations.
+    public class ReservationJobTests
+    {
+        [Fact]
+        public void ConfirmingAMarketReservationMovesItToTheDriversTrips()
+        {
+            ChauffeurApp.LogIn();
+            AddMarketReservation("3101");
+            var list = NavigationService.GetViewModel<MarketReservationsViewModel>();
+            var details = NavigationService.GetViewModel<MarketReservationDetailsViewModel>();
+            list.RefreshCommand.Execute(null);
+            ChauffeurApp.WaitFor(() => list.MarketReservations?.Any(m => m.ReservationID == "3101") == true);
+
+            list.ItemSelected = list.MarketReservations.First(m => m.ReservationID == "3101");
+            ChauffeurApp.WaitFor(() => details.Details?.ReservationID == "3101");
+            details.ConfirmActionCommand.Execute(null);
+
+            ChauffeurApp.WaitFor(() => list.MarketReservations.All(m => m.ReservationID != "3101"));
+            Assert.DoesNotContain(ChauffeurApp.Driver["MarketReservations"], m => (string)m["ReservationID"] == "3101");
+            Assert.Contains(ChauffeurApp.Driver["CurrentReservations"], r => (string)r["ReservationID"] == "3101");
+        }
+
+        [Fact]
+        public void SwappingAMarketReservationSendsTheSwapRequest()
+        {
+            ChauffeurApp.LogIn();
+            AddMarketReservation("3102");
+            var list = NavigationService.GetViewModel<MarketReservationsViewModel>();
+            var details = NavigationService.GetViewModel<MarketReservationDetailsViewModel>();
+            list.RefreshCommand.Execute(null);
+            ChauffeurApp.WaitFor(() => list.MarketReservations?.Any(m => m.ReservationID == "3102") == true);
+            list.ItemSelected = list.MarketReservations.First(m => m.ReservationID == "3102");
+            ChauffeurApp.WaitFor(() => details.Details?.ReservationID == "3102");
+
+            details.SwapActionCommand.Execute(null);
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["SwapRequests"]?.Any() == true);
+        }
+
+        [Fact]
+        public void TripStatesActionsAndNotesReachTheServer()
+        {
+            ChauffeurApp.LogIn();
+            string id = NewTrip();
+            var list = NavigationService.GetViewModel<CurrentReservationsViewModel>();
+            var detail = NavigationService.GetViewModel<CurrentReservationDetailViewModel>();
+            ChauffeurApp.WaitFor(() => list.CurrentReservations?.Any(r => r.ReservationID == id) == true);
+
+            list.ReservationDetailClicked.Execute(list.CurrentReservations.First(r => r.ReservationID == id));
+            Assert.Equal(id, detail.Composite.ReservationID);
+            detail.View.SendAppearing();
+            ChauffeurApp.WaitFor(() => detail.Composite.PickupStop?.Description != null && !detail.IsRefreshing);
+
+            // the state buttons as CurrentReservationDetailView binds them
+            var states = new CurrentReservationStateContent { BindingContext = detail, StateHandler = detail.StateHandler };
+            states.OnStateChangeClick(new Label(), null);
+            ChauffeurApp.WaitFor(() => detail.InputIsVisible);
+            detail.OnAcceptInputClicked.Execute("at the door");
+            ChauffeurApp.WaitFor(() => Reached(id, "OnLocationTimeUTC"));
+
+            states.OnStateChangeClick(new Label(), null);
+            ChauffeurApp.WaitFor(() => Reached(id, "POBTimeUTC"));
+
+            states.OnStateChangeClick(new Label(), null);
+            ChauffeurApp.WaitFor(() => detail.InputIsVisible);
+            detail.OnAcceptInputClicked.Execute("two bags");
+            ChauffeurApp.WaitFor(() => Reached(id, "DroppedTimeUTC"));
+            Assert.Contains(ChauffeurApp.Driver["Activities"], a => (string)a["ReservationID"] == id && (string)a["Notes"] == "two bags");
+
+            detail.OnReservationActionClicked.Execute(ReservationAction.NoContact);
+            Assert.True(detail.ShowNoContactPopup);
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["Activities"].Any(a => (string)a["ReservationID"] == id && a["Action"]?.ToString() is "NoContact" or "6"));
+        }
+
+        [Fact]
+        public void ContactingThePassengerCallsAMaskedNumber()
+        {
+            ChauffeurApp.LogIn();
+            OwnTrips();
+            var list = NavigationService.GetViewModel<CurrentReservationsViewModel>();
+            var detail = NavigationService.GetViewModel<CurrentReservationDetailViewModel>();
+            ChauffeurApp.WaitFor(() => list.CurrentReservations?.Any(r => r.ReservationID == "1001") == true);
+            list.ReservationDetailClicked.Execute(list.CurrentReservations.First(r => r.ReservationID == "1001"));
+            detail.View.SendAppearing();
+            ChauffeurApp.WaitFor(() => detail.Composite.PickupStop?.Description != null && !detail.IsRefreshing);
+
+            // the device has a dialer
+            AndroidDevice.InstalledActivities[Intent.ActionDial] = new ComponentName("com.android.dialer", "DialtactsActivity");
+            detail.OnContactPassengerClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => detail.ShowContactCustomerPopup);
+            Assert.Contains((string)detail.MaskedPhoneInfo.ToMaskedNumber, ChauffeurApp.Data["MaskedNumberPool"].Select(n => (string)n));
+            detail.CallPassenger.Execute(null);
+            Assert.False(detail.ShowContactCustomerPopup);
+            Assert.Contains(AndroidDevice.StartedActivities, i => i.Data?.ToString() == "tel:" + detail.MaskedPhoneInfo.ToMaskedNumber);
+        }
+
+        // a trip the app hasn't stored yet (the device's storage outlives a test run), a copy of the sample's R-1002
+        private static string NewTrip()
+        {
+            string id = (DateTime.UtcNow.Ticks % 100000000).ToString();
+            lock (ChauffeurApp.Data)
+            {
+                var trip = (JObject)ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == "1002").DeepClone();
+                trip["ReservationID"] = id;
+                foreach (var t in trip.Descendants().OfType<JProperty>().Where(p => p.Name == "ReservationID").ToList())
+                {
+                    t.Value = id;
+                }
+                foreach (var t in new[] { "OnLocationTimeUTC", "POBTimeUTC", "DroppedTimeUTC" })
+                {
+                    trip.Remove(t);
+                }
+                trip["ReservationStatus"] = "NotStarted";
+                ((JArray)ChauffeurApp.Driver["CurrentReservations"]).Add(trip);
+            }
+            OwnTrips();
+            return id;
+        }
+
+        private static void AddMarketReservation(string id)
+        {
+            lock (ChauffeurApp.Data)
+            {
+                ((JArray)ChauffeurApp.Driver["MarketReservations"]).Add(new JObject
+                {
+                    ["ReservationID"] = id, ["ReservationNumber"] = "R-" + id, ["PickupDateTime"] = "2030-07-01T12:00:00",
+                    ["PickupInformation"] = "LGA Terminal B, Queens, NY", ["DropoffInformation"] = "Times Square, New York, NY",
+                    ["VehicleType"] = "Sedan", ["TripType"] = "Transfer", ["PriceLevelID"] = "1", ["Market"] = "NYC", ["Price"] = "90.00",
+                    ["Details"] = new JObject { ["OverlapMessage"] = "<b>Swap</b> with R-1001?" }
+                });
+            }
+        }
+
+        // the sample store names no VendorID on its trips (the app lists a trip under the account with that ID) and no
+        // stop Description (the app takes a pickup without one for details that failed to load)
+        private static void OwnTrips()
+        {
+            lock (ChauffeurApp.Data)
+            {
+                foreach (var trip in ChauffeurApp.Driver["CurrentReservations"].Where(r => r["VendorID"] == null))
+                {
+                    trip["VendorID"] = ApplicationContext.SelectedAccount.AccountID;
+                    foreach (var stop in trip["Details"]["Stops"])
+                    {
+                        stop["Description"] = stop["FormattedAddress"];
+                    }
+                }
+            }
+            ChauffeurApp.Aggregator(a => a.RefreshCurrentReservations(true)).Wait();
+            NavigationService.GetViewModel<CurrentReservationsViewModel>().RefreshReservations();
+        }
+
+        // the server keeps the time a trip reached a state
+        private static bool Reached(string id, string time)
+            => ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == id)[time]?.Type == JTokenType.Date;
+    }
+}
