@@ -39,15 +39,8 @@ namespace Zalretor.Chauffeur.Controls
                 HorizontalOptions = LayoutOptions.FillAndExpand
             };
 
-            var dateLabel = new Label();
-            dateLabel.SetDynamicResource(VisualElement.StyleProperty, "rowDateTimeStyle");
-            dateLabel.SetBinding(Label.TextProperty, new Binding("CreatedDate", stringFormat: "{0:MM/dd/yyyy h:mm tt}"));
-            textColumn.Children.Add(dateLabel);
-
-            var topicLabel = new Label();
-            topicLabel.SetDynamicResource(VisualElement.StyleProperty, "actionEndRowTextStyle");
-            topicLabel.SetBinding(Label.TextProperty, "Topic");
-            textColumn.Children.Add(topicLabel);
+            textColumn.Children.Add(ListCellRow.BoundLabel("rowDateTimeStyle", new Binding("CreatedDate", stringFormat: "{0:MM/dd/yyyy h:mm tt}")));
+            textColumn.Children.Add(ListCellRow.BoundLabel("actionEndRowTextStyle", new Binding("Topic")));
 
             textColumn.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => Run(DetailsClick)) });
             row.Children.Add(textColumn);

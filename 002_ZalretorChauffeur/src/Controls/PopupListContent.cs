@@ -20,6 +20,12 @@ namespace Zalretor.Chauffeur.Controls
         private readonly ListView m_list;
 
         public PopupListContent()
+            : this(300d)
+        {
+        }
+
+        // listHeight: the list's HeightRequest (-1 lets the list take its own height)
+        protected PopupListContent(double listHeight)
         {
             Orientation = StackOrientation.Vertical;
             Padding = new Thickness(20d);
@@ -35,7 +41,7 @@ namespace Zalretor.Chauffeur.Controls
 
             m_list = new ListView
             {
-                HeightRequest = 300d
+                HeightRequest = listHeight
             };
             m_list.ItemSelected += OnItemSelected;
             Children.Add(m_list);

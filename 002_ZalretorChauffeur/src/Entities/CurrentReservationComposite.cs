@@ -495,7 +495,8 @@ namespace Zalretor.Chauffeur.Entities
             return summary;
         }
 
-        private ReservationState StateFromTimes()
+        // the state the trip's times show (ReservationStateHandler starts from it too)
+        internal ReservationState StateFromTimes()
         {
             if (DroppedTime != null)
             {

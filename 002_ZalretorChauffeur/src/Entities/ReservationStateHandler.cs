@@ -54,7 +54,7 @@ namespace Zalretor.Chauffeur.Entities
             POBTime = reservation.POBTime;
             DroppedTime = reservation.DroppedTime;
 
-            var fromTimes = StateFromTimes();
+            var fromTimes = reservation.StateFromTimes();
             var state = reservation.CurrentState;
             if (state == ReservationState.Unavailable || state < fromTimes)
             {
@@ -118,27 +118,6 @@ namespace Zalretor.Chauffeur.Entities
             CurrentState = next;
 
             StateChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        private ReservationState StateFromTimes()
-        {
-            if (DroppedTime != null)
-            {
-                return ReservationState.PassengerDropped;
-            }
-            if (POBTime != null)
-            {
-                return ReservationState.PassengerOnBoard;
-            }
-            if (OnLocationTime != null)
-            {
-                return ReservationState.OnLocation;
-            }
-            if (StartedTime != null)
-            {
-                return ReservationState.EnRoute;
-            }
-            return ReservationState.NotStarted;
         }
     }
 }

@@ -86,14 +86,17 @@ namespace Enterprise.Tests.Chauffeur
         }
 
         // the vendor API's data: the stand-in's sample store, which the tests change through the app
-        private static string TestData()
+        public static string TestData() => File.ReadAllText(RepositoryFile("stubs", "VendorApi", "sample-data.json"));
+
+        // a file of this repository, found from the test assembly's folder up
+        public static string RepositoryFile(params string[] path)
         {
             string root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
             {
                 root = Path.GetDirectoryName(root);
             }
-            return File.ReadAllText(Path.Combine(root, "stubs", "VendorApi", "sample-data.json"));
+            return Path.Combine(root, Path.Combine(path));
         }
     }
 }

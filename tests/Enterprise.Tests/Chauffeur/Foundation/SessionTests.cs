@@ -17,13 +17,8 @@ namespace Enterprise.Tests.Chauffeur.Foundation
         public SessionTests()
         {
             ChauffeurApp.Start();
-            var root = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
-            {
-                root = Path.GetDirectoryName(root);
-            }
             m_dataFile = Path.Combine(Path.GetTempPath(), "session-tests-" + Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(m_dataFile, File.ReadAllText(Path.Combine(root, "stubs", "VendorApi", "sample-data.json")));
+            File.WriteAllText(m_dataFile, ChauffeurApp.TestData());
             m_api = VendorApiServer.Start(0, m_dataFile);
         }
 

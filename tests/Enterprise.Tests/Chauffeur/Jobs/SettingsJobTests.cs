@@ -59,14 +59,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         }
 
         private static string Notice(string name)
-        {
-            string root = System.AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
-            {
-                root = Path.GetDirectoryName(root);
-            }
-            return File.ReadAllText(Path.Combine(root, "002_ZalretorChauffeur", "src", "Constants", name));
-        }
+            => File.ReadAllText(ChauffeurApp.RepositoryFile("002_ZalretorChauffeur", "src", "Constants", name));
 
         private class Recorder : ILoggerProvider
         {
