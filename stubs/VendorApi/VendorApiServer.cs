@@ -119,7 +119,9 @@ namespace VendorApi
                 {
                     text = reader.ReadToEnd();
                 }
-                var body = string.IsNullOrWhiteSpace(text) ? new JObject() : JToken.Parse(text) as JObject ?? new JObject();
+                // a list sent as the body is kept under "Items"
+                var token = string.IsNullOrWhiteSpace(text) ? new JObject() : JToken.Parse(text);
+                var body = token as JObject ?? new JObject { ["Items"] = token };
                 var path = request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
                 lock (m_lock)
                 {
@@ -410,7 +412,10 @@ namespace VendorApi
                 case "GET surveys":
                     return Json(new JObject { ["StatusCode"] = Ok, ["Surveys"] = List(Data, "Surveys") });
                 case "POST surveys/responses":
-                    List(user, "SurveyResponses").Add(body);
+                    foreach (var response in body["Items"] as JArray ?? new JArray { body })
+                    {
+                        List(user, "SurveyResponses").Add(response);
+                    }
                     return Status(Ok);
             }
             return Error(404, "No route " + route);

@@ -71,7 +71,7 @@ namespace Zalretor.Chauffeur.Platform
         {
             if (!String.IsNullOrEmpty(ID) && IsEnabled)
             {
-                return new Task<bool>(() =>
+                return Task.Run(() =>
                 {
                     try
                     {

@@ -63,6 +63,27 @@ namespace Zalretor.Chauffeur.Services
 				db.Error += Db_Error;
 
 			m_localNotificationService = RootWorkItem.Services.Get<ILocalNotificationService>();
+
+			var pushNotifications = RootWorkItem.Services.Get<IPushNotifications>();
+			if (pushNotifications != null)
+				pushNotifications.NewNotification += PushNotifications_NewNotification;
+		}
+
+		// a push notification's text joins the notifications until it is tapped
+		void PushNotifications_NewNotification(object sender, EventArgs e)
+		{
+			var note = sender as DataNotification;
+			if (note == null)
+				return;
+
+			var item = new NotificationItem { Text = note.Body ?? note.Title };
+			item.ClickAction = () =>
+			{
+				Notifications.Remove(item);
+				NotificationsChanged.Fire(this);
+			};
+			Notifications.Add(item);
+			NotificationsChanged.Fire(this);
 		}
 
 		void Db_Error(object sender, Exception e)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Input;
 using Zalretor.Chauffeur.Entities.API;
 using Zalretor.Chauffeur.Interfaces;
@@ -6,6 +7,8 @@ using Zalretor.Chauffeur.Services;
 using OpenNETCF.IoC;
 using OpenNETCF.MVVM;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Media;
+using Microsoft.Maui.Storage;
 
 namespace Zalretor.Chauffeur.ViewModels
 {
@@ -73,6 +76,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async o =>
                 {
+                    SetDriverPhoto(await MediaPicker.Default.CapturePhotoAsync());
                 });
             }
         }
@@ -83,6 +87,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
+                    SetDriverPhoto(await MediaPicker.Default.PickPhotoAsync());
                 });
             }
         }
@@ -116,5 +121,18 @@ namespace Zalretor.Chauffeur.ViewModels
         }
 
         #endregion  //Commands
+
+        // keeps a copy of the photo in the DriverPhoto folder (NavBackClicked deletes it) and shows it
+        private void SetDriverPhoto(FileResult photo)
+        {
+            if (photo == null)
+                return;
+
+            directoryPath = Path.Combine(global::Android.App.Application.Context.CacheDir.AbsolutePath, directoryName);
+            Directory.CreateDirectory(directoryPath);
+            m_driverPhotoDetail.DocumentFileName = Path.Combine(directoryPath, photo.FileName);
+            File.Copy(photo.FullPath, m_driverPhotoDetail.DocumentFileName, true);
+            DriverImageSource = ImageSource.FromFile(m_driverPhotoDetail.DocumentFileName);
+        }
     }
 }

@@ -1,6 +1,8 @@
 using JALLALIN.RezLink.BusinessEntities;
 using JALLALIN.RezLink.BusinessEntities.DTO;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Media;
+using Microsoft.Maui.Storage;
 using OpenNETCF.IoC;
 using OpenNETCF.MVVM;
 using System;
@@ -39,7 +41,6 @@ namespace Zalretor.Chauffeur.ViewModels
         private const string UploadSucceeded = "Your document was saved. It will be reviewed shortly.";
         private const string UploadFailed = "Unable to save the document at this time. Please try again later.";
         private const string PictureRequired = "A picture of the document is required. Please take or choose a picture before saving.";
-        private const string PictureUnavailable = "Pictures can't be taken or chosen on this device.";
 
         private DataAggregatorService m_aggregator;
         private PickList m_pickList;
@@ -275,7 +276,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    await PickDocumentImage();
+                    await PickDocumentImage(MediaPicker.Default.CapturePhotoAsync());
                 });
             }
         }
@@ -286,7 +287,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    await PickDocumentImage();
+                    await PickDocumentImage(MediaPicker.Default.PickPhotoAsync());
                 });
             }
         }
@@ -355,12 +356,15 @@ namespace Zalretor.Chauffeur.ViewModels
             RaisePropertyChanged(nameof(ShowExpirationDateSelection));
         }
 
-        // The MAUI build this app is compiled against here has no media picker, so, as on the driver photo page,
-        // no picture can be taken or chosen: the user is told so.
-        private async Task PickDocumentImage()
+        // the picture taken or chosen (none when the user cancelled) is the document's file
+        private async Task PickDocumentImage(Task<FileResult> picking)
         {
-            LogService?.Application?.Info(nameof(UploadDocumentsViewModel), PictureUnavailable);
-            await NavigationService.DisplayAlert("Document Picture", PictureUnavailable, "OK");
+            var picture = await picking;
+            if (picture != null)
+            {
+                m_documentFilePath = picture.FullPath;
+                DocumentImageSource = ImageSource.FromFile(picture.FullPath);
+            }
         }
 
         private async Task SaveDocument()

@@ -1,17 +1,19 @@
+using System.IO;
 using System.Linq;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Media;
 using OpenNETCF.MVVM;
 using Zalretor.Chauffeur.ViewModels;
 using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Jobs 8 and 10: the driver's location and photo, and document uploads. No picture can be taken or chosen on
-    // this build (no media picker), so the uploads stop at their "picture required" check.
+    // Jobs 8 and 10: the driver's location and photo, and document uploads, with pictures from the device's
+    // camera or gallery.
     public class DocumentJobTests
     {
         [Fact]
-        public async System.Threading.Tasks.Task ADocumentIsDescribedButNotSentWithoutAPicture()
+        public async System.Threading.Tasks.Task ADocumentIsSentWithItsPictureOnlyOnceItHasOne()
         {
             ChauffeurApp.LogIn();
             var upload = NavigationService.GetViewModel<UploadDocumentsViewModel>();
@@ -37,10 +39,18 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             ChauffeurApp.WaitFor(() => Page.Alerts.Count > before);
             Assert.Contains("picture", Page.Alerts.Last().Message);
             Assert.Equal(documents, ChauffeurApp.Driver["Documents"].Count());
+
+            var picture = TakePicture("insurance.jpg", upload.OnGalleryClicked, () => upload.DocumentImageSource != null);
+            upload.OnSaveDocumentClicked.Execute(null);
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["Documents"].Count() > documents);
+            var sent = ChauffeurApp.Driver["Documents"].Last();
+            Assert.Equal("Insurance", (string)sent["DocumentType"]);
+            Assert.Equal(picture, (byte[])sent["DocumentFileContent"]);
         }
 
         [Fact]
-        public void ThePhotoIsNotUploadedWithoutAPictureAndTheMapKeyToggles()
+        public void ThePhotoIsUploadedOnlyOnceTakenAndTheMapKeyToggles()
         {
             ChauffeurApp.LogIn();
             var photo = NavigationService.GetViewModel<DriverPhotoViewModel>();
@@ -52,11 +62,36 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Equal("Error", Page.Alerts.Last().Title);
             Assert.Null(ChauffeurApp.Driver["DriverPhoto"]);
 
+            var picture = TakePicture("driver.jpg", photo.OnCameraClicked, () => photo.DriverImageSource != null);
+            photo.OnSavePhotoClicked.Execute(null);
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["DriverPhoto"] != null);
+            Assert.Equal(picture, (byte[])ChauffeurApp.Driver["DriverPhoto"]);
+            ChauffeurApp.WaitFor(() => Page.Alerts.Last().Title == "Success");
+
             var location = NavigationService.GetViewModel<DriverLocationViewModel>();
             location.InfoClicked.Execute(null);
             Assert.True(location.ShowMapKey);
             location.MapKeyCommand.Execute(null);
             Assert.False(location.ShowMapKey);
+        }
+    
+        // the device's camera and gallery give a picture the test wrote; the tap that takes it, then what shows it
+        private static byte[] TakePicture(string name, System.Windows.Input.ICommand tap, System.Func<bool> shown)
+        {
+            var bytes = System.Text.Encoding.ASCII.GetBytes("picture " + System.Guid.NewGuid());
+            MediaPicker.DevicePicture = Path.Combine(Path.GetTempPath(), name);
+            File.WriteAllBytes(MediaPicker.DevicePicture, bytes);
+            try
+            {
+                tap.Execute(null);
+                ChauffeurApp.WaitFor(shown);
+            }
+            finally
+            {
+                MediaPicker.DevicePicture = null;
+            }
+            return bytes;
         }
     }
 }

@@ -37,7 +37,8 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Equal("502", (string)ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == id)["ascDriverID"]);
             Assert.DoesNotContain(ChauffeurApp.Driver["ImmediateActions"], a => (string)a["ReservationID"] == id);
             // the responses were posted and the server said saved (the app keeps them otherwise)
-            Assert.NotEmpty(ChauffeurApp.Driver["SurveyResponses"]);
+            Assert.Contains(ChauffeurApp.Driver["SurveyResponses"], r => (string)r["ReservationSecureID"] == "S-" + id
+                && (bool)r["SurveyQuestionsResponse"][0]["Response"] && (string)r["ContactName"] == "Sam Second");
             Assert.Empty(details.SurveyResponses);
         }
 
