@@ -128,7 +128,13 @@ namespace Zalretor.Chauffeur.ViewModels
         public async Task SaveReservationWithVehicleInfo()
         {
             if (Composite == null)
+            {
+                // a new vehicle saved without a reservation is used up too
+                SelectedVehicleModel = null;
+                SelectedVehicleMake = null;
+                SelectedVehicleYear = null;
                 return;
+            }
 
             IsBusy = true;
 

@@ -68,7 +68,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             new DoorStopService().OnStartCommand(null, 0, 7);
 
             var shown = NotificationManager.FromContext(Android.App.Application.Context).Active[1];
-            Assert.StartsWith("Logged in", shown.Extras.GetString("android.title"));
+            Assert.StartsWith(ApplicationContext.HasCurrentReservation ? "On Reservation" : "Logged in", shown.Extras.GetString("android.title"));
         }
 
         [Fact]

@@ -38,7 +38,11 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             home.GPS_ToggleClicked.Execute(null);
             Assert.Equal(gps, home.GPS_Enabled);
 
-            home.NextActionDetailsClicked.Execute(null);
+            // the device has a dialer
+            Android.StandIn.AndroidDevice.InstalledActivities[Android.Content.Intent.ActionDial] = new Android.Content.ComponentName("com.android.dialer", "DialtactsActivity");
+            home.CallLogisticsClicked.Execute(null);
+            Assert.Contains(Android.StandIn.AndroidDevice.StartedActivities, i => i.Data?.ToString() == "tel:877-555-0100");
+
             home.MenuClicked.Execute(null);
             Assert.True(NavigationService.GetView<HomeWrapView>().IsPresented);
             NavigationService.GetView<HomeWrapView>().IsPresented = false;

@@ -9,6 +9,7 @@ using Zalretor.Chauffeur.Constants;
 using Zalretor.Chauffeur.Controls;
 using Zalretor.Chauffeur.Entities;
 using Zalretor.Chauffeur.ViewModels;
+using Zalretor.Chauffeur.Views;
 using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
@@ -109,13 +110,104 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Contains(AndroidDevice.StartedActivities, i => i.Data?.ToString() == "tel:" + detail.MaskedPhoneInfo.ToMaskedNumber);
         }
 
-        // a trip the app hasn't stored yet (the device's storage outlives a test run), a copy of the sample's R-1002
-        private static string NewTrip()
+        [Fact]
+        public void ATripsDriverVehicleNameSignAndMapComeFromItsDetails()
+        {
+            ChauffeurApp.LogIn();
+            var detail = OpenTrip(NewTrip("1001"), out string id);
+
+            detail.OnEditDriver.Execute(null);
+            Assert.True(detail.DriverListIsVisible);
+            detail.OnAcceptDriver.Execute(detail.ItemList.Single(i => i.ItemName == "Sam Second"));
+            ChauffeurApp.WaitFor(() => (string)Trip(id)["ascDriverID"] == "502");
+
+            detail.OnEditVendorVehicle.Execute(null);
+            var plate = NavigationService.GetViewModel<VehiclePlateViewModel>();
+            Assert.Same(detail.Composite, plate.Composite);
+            plate.SelectedVehicle = plate.FilteredUserVendorVehicleList.Single(v => v.PlateNumber == "ZT-1001");
+            plate.OnAcceptVehiclePlateClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => (string)Trip(id)["Details"]["VendorVehicleSecureID"] == "V-701" && NavigationService.CurrentView is CurrentReservationDetailView);
+
+            // without a navigation app the stop is shown on the app's map
+            AndroidDevice.InstalledActivities.Remove(Intent.ActionView);
+            detail.OnStopMapClicked.Execute(detail.Stops.Last());
+            Assert.True(NavigationService.CurrentView is ReservationMapView);
+            Assert.Same(detail.Composite, NavigationService.GetViewModel<ReservationMapViewModel>().SelectedReservation);
+
+            // an app that views files (the name sign the server makes is a PDF) and navigates
+            AndroidDevice.InstalledActivities[Intent.ActionView] = new ComponentName("com.example.viewer", "ViewerActivity");
+            detail.OnNameBoardClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => AndroidDevice.StartedActivities.Any(i => i.Data?.ToString().EndsWith("NameBoard_" + detail.Composite.SecureID + ".pdf") == true));
+            detail.OnPickupMapClicked.Execute(null);
+            Assert.Contains(AndroidDevice.StartedActivities, i => i.Data?.ToString() == "google.navigation:q=40.6441,-73.7822");
+        }
+
+        [Fact]
+        public void AnFboPickupIsCheckedInThroughTheFboPage()
+        {
+            ChauffeurApp.LogIn();
+            var detail = OpenTrip(NewTrip("1002", trip => trip["Details"]["Stops"][0]["LocationType"] = "FBO"), out string id);
+            var fbo = NavigationService.GetViewModel<FBOViewModel>();
+
+            new CurrentReservationStateContent { BindingContext = detail, StateHandler = detail.StateHandler }.OnStateChangeClick(new Label(), null);
+            ChauffeurApp.WaitFor(() => NavigationService.CurrentView is FBOView);
+            fbo.OnAcceptAirportSearchClicked.Execute("jfk");
+            ChauffeurApp.WaitFor(() => fbo.FBOLocations?.Length > 0);
+            fbo.FBOClicked.Execute(null);
+            fbo.OnAcceptFBOClicked.Execute(fbo.ItemList.Single(i => i.ItemName == "Sheltair JFK"));
+            fbo.TailNumber = "N123AB";
+            fbo.FBOPerson = "Front desk";
+            fbo.OnLocationNotes = "hangar";
+            int before = Page.Alerts.Count;
+            fbo.OnOKClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => Page.Alerts.Count > before);
+            Assert.Equal("Location", Page.Alerts.Last().Title);
+
+            fbo.OnLocationNotes = "by the hangar door";
+            fbo.OnOKClicked.Execute(null);
+
+            ChauffeurApp.WaitFor(() => Reached(id, "OnLocationTimeUTC"));
+            Assert.Contains(ChauffeurApp.Driver["Activities"], a => (string)a["ReservationID"] == id && (string)a["AddressBookID"] == "9001"
+                && ((string)a["StateData"]).Contains("Tail#: N123AB"));
+        }
+
+        [Fact]
+        public void AGivenBackTripLeavesWithItsReason()
+        {
+            ChauffeurApp.LogIn();
+            var detail = OpenTrip(NewTrip(), out string id);
+
+            detail.OnReservationActionClicked.Execute(ReservationAction.Canceled);
+            ChauffeurApp.WaitFor(() => detail.GiveBackReasonListIsVisible);
+            detail.OnAcceptGiveBackClicked.Execute(detail.ItemList.Single(i => i.ItemName == "Driver unavailable"));
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["GivenBack"]?.Any(r => (string)r["ReservationID"] == id) == true);
+            Assert.Equal("Driver unavailable", (string)ChauffeurApp.Driver["GivenBack"].Last()["GiveBackReason"]);
+            Assert.Null(Trip(id));
+        }
+
+        // the trip's details as the driver opens them from the list of current reservations
+        private static CurrentReservationDetailViewModel OpenTrip(string id, out string tripID)
+        {
+            var list = NavigationService.GetViewModel<CurrentReservationsViewModel>();
+            var detail = NavigationService.GetViewModel<CurrentReservationDetailViewModel>();
+            ChauffeurApp.WaitFor(() => list.CurrentReservations?.Any(r => r.ReservationID == id) == true);
+            list.ReservationDetailClicked.Execute(list.CurrentReservations.First(r => r.ReservationID == id));
+            detail.View.SendAppearing();
+            ChauffeurApp.WaitFor(() => detail.Composite.PickupStop?.Description != null && !detail.IsRefreshing);
+            tripID = id;
+            return detail;
+        }
+
+        private static JToken Trip(string id) => ChauffeurApp.Driver["CurrentReservations"].FirstOrDefault(r => (string)r["ReservationID"] == id);
+
+        // a trip the app hasn't stored yet (the device's storage outlives a test run), a copy of one of the sample's
+        private static string NewTrip(string from = "1002", Action<JObject> change = null)
         {
             string id = (DateTime.UtcNow.Ticks % 100000000).ToString();
             lock (ChauffeurApp.Data)
             {
-                var trip = (JObject)ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == "1002").DeepClone();
+                var trip = (JObject)ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == from).DeepClone();
                 trip["ReservationID"] = id;
                 foreach (var t in trip.Descendants().OfType<JProperty>().Where(p => p.Name == "ReservationID").ToList())
                 {
@@ -126,6 +218,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
                     trip.Remove(t);
                 }
                 trip["ReservationStatus"] = "NotStarted";
+                change?.Invoke(trip);
                 ((JArray)ChauffeurApp.Driver["CurrentReservations"]).Add(trip);
             }
             OwnTrips();
@@ -146,19 +239,14 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             }
         }
 
-        // the sample store names no VendorID on its trips (the app lists a trip under the account with that ID) and no
-        // stop Description (the app takes a pickup without one for details that failed to load)
+        // the app lists a trip under the account whose ID is the trip's VendorID: the sample's trips go to the chosen account
         private static void OwnTrips()
         {
             lock (ChauffeurApp.Data)
             {
-                foreach (var trip in ChauffeurApp.Driver["CurrentReservations"].Where(r => r["VendorID"] == null))
+                foreach (var trip in ChauffeurApp.Driver["CurrentReservations"])
                 {
                     trip["VendorID"] = ApplicationContext.SelectedAccount.AccountID;
-                    foreach (var stop in trip["Details"]["Stops"])
-                    {
-                        stop["Description"] = stop["FormattedAddress"];
-                    }
                 }
             }
             ChauffeurApp.Aggregator(a => a.RefreshCurrentReservations(true)).Wait();
