@@ -68,6 +68,27 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Equal("102", ApplicationContext.SelectedAccount.AccountID);
         }
 
+        // a token the server refuses leaves a message and no session (the log-in page then clears the app's data and
+        // closes the app, which would end this run)
+        [Fact]
+        public async Task ATokenTheServerRefusesLeavesAMessageAndNoSession()
+        {
+            ChauffeurApp.LogIn();
+            var aggregator = ChauffeurApp.Aggregator(a => a);
+            await aggregator.Logout();
+            try
+            {
+                Assert.Equal(0, await aggregator.LoginAsync("driver1", "token-rotated"));
+                Assert.Equal("Login failed.", ApplicationContext.LoginMessage);
+                Assert.False(RootWorkItem.Services.Get<IAPIService>().Session.IsConnected);
+                Assert.Null(ApplicationContext.ActiveUser);
+            }
+            finally
+            {
+                await LogBackIn(aggregator);
+            }
+        }
+
         [Fact]
         public async Task UseMocksLogsInAndListsTripsThroughTheMockSession()
         {
