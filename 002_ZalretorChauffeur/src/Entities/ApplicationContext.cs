@@ -126,8 +126,8 @@ namespace Zalretor.Chauffeur.Entities
         }
 
         /// <summary>
-        /// The vendor vehicles the user picks from. Setting the list takes the selected vehicle's name
-        /// as SelectedVehicleName and announces VehicleChanged.
+        /// The vendor vehicles the user picks from. Setting a list with a selected vehicle takes its name
+        /// as SelectedVehicleName, which announces VehicleChanged.
         /// </summary>
         public static ObservableCollection<UserVendorVehicle> FilteredUserVendorVehicleList
         {
@@ -138,9 +138,8 @@ namespace Zalretor.Chauffeur.Entities
                 var selected = value?.FirstOrDefault(v => v.VehicleSelected ?? false);
                 if (selected != null)
                 {
-                    s_selectedVehicleName = selected.ItemName;
+                    SelectedVehicleName = selected.ItemName;
                 }
-                VehicleChanged?.Invoke(null, EventArgs.Empty);
             }
         }
 

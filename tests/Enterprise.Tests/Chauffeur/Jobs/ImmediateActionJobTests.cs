@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
+using Microsoft.Maui.Controls;
 using Newtonsoft.Json.Linq;
 using OpenNETCF.MVVM;
 using Zalretor.Chauffeur.ViewModels;
+using Zalretor.Chauffeur.Views;
 using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
@@ -40,6 +42,59 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Contains(ChauffeurApp.Driver["SurveyResponses"], r => (string)r["ReservationSecureID"] == "S-" + id
                 && (bool)r["SurveyQuestionsResponse"][0]["Response"] && (string)r["ContactName"] == "Sam Second");
             Assert.Empty(details.SurveyResponses);
+        }
+
+        [Fact]
+        public void AGreeterActionNeedsItsVehicleBeforeItIsConfirmed()
+        {
+            ChauffeurApp.LogIn();
+            string id = (DateTime.UtcNow.Ticks % 100000000).ToString();
+            lock (ChauffeurApp.Data)
+            {
+                ((JArray)ChauffeurApp.Driver["ImmediateActions"]).Add(new JObject
+                {
+                    ["Action"] = 3, ["ActionType"] = "Greeter and vehicle", ["ReservationID"] = id, ["ReservationNumber"] = "R-" + id,
+                    ["PickupDateTime"] = "2030-06-06T09:00:00", ["PassengerName"] = "Gus Grant", ["PriceLevelID"] = "1",
+                    ["Details"] = new JObject
+                    {
+                        ["ReservationSecureID"] = "S-" + id, ["Market"] = "NYC", ["VehicleFlag"] = true,
+                        ["VendorDetails"] = new JObject { ["QCI"] = "Q1" },
+                        ["GreeterContactCollection"] = new JArray { new JObject { ["DriverID"] = "503", ["DriverName"] = "Gail Greeter" } },
+                        ["VehicleDeviceCollection"] = new JArray { new JObject { ["VehicleDeviceID"] = "D1", ["VehicleDeviceName"] = "Tablet 1" } },
+                        ["VendorVehicleCollection"] = new JArray { new JObject { ["VendorVehicleSecureID"] = "V-701", ["PlateNumber"] = "ZT-1001", ["VehicleName"] = "Lincoln" } },
+                        ["locationCollection"] = new JArray { new JObject { ["SeqNo"] = "1", ["LocationSummary"] = "JFK Terminal 1, Jamaica, NY" } }
+                    }
+                });
+            }
+            ChauffeurApp.Aggregator(a => a.ImmediateActions.Update(true)).Wait();
+            var list = NavigationService.GetViewModel<ImmediateActionsViewModel>();
+            var details = NavigationService.GetViewModel<ImmediateActionDetailsViewModel>();
+            list.RefreshCommand.Execute(null);
+            ChauffeurApp.WaitFor(() => list.ImmediateActions?.Any(a => a.ReservationID == id) == true);
+            list.ItemSelected = list.ImmediateActions.First(a => a.ReservationID == id);
+            ChauffeurApp.WaitFor(() => details.Details?.ReservationSecureID == "S-" + id && NavigationService.CurrentView is ImmediateActionDetailsView);
+
+            details.GreeterContactClicked.Execute(null);
+            details.OnAcceptGreeterContactClicked.Execute(details.ItemList.Single());
+            details.VehicleDeviceClicked.Execute(null);
+            details.OnAcceptVehicleDeviceClicked.Execute(details.ItemList.Single());
+            Assert.Equal("Tablet 1", details.SelectedVehicleDeviceName);
+            int before = Page.Alerts.Count;
+            details.ConfirmActionCommand.Execute(null);
+            ChauffeurApp.WaitFor(() => Page.Alerts.Count > before);
+            Assert.Equal("Please Add Vehicle", Page.Alerts.Last().Message);
+
+            details.VendorVehicleClicked.Execute(null);
+            var plate = NavigationService.GetViewModel<VehiclePlateViewModel>();
+            plate.SelectedVehicle = plate.FilteredUserVendorVehicleList.Single();
+            plate.OnAcceptVehiclePlateClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => details.Details.VendorVehicleSecureID == "V-701" && !(NavigationService.CurrentView is VehiclePlateView));
+            details.ConfirmActionCommand.Execute(null);
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["CurrentReservations"].Any(r => (string)r["ReservationID"] == id));
+            var trip = ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == id);
+            Assert.Equal("503", (string)trip["GreeterAccountID"]);
+            Assert.Equal("ZT-1001", (string)trip["Details"]["VehicleLicensePlate"]);
         }
 
         // an action of its own type with a one-question survey for that type

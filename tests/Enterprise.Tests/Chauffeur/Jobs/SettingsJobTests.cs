@@ -71,5 +71,29 @@ namespace Enterprise.Tests.Chauffeur.Jobs
                 return true;
             }
         }
+    
+        [Fact]
+        public async System.Threading.Tasks.Task TheMenuSendsTheLogFilesAndSignsOut()
+        {
+            ChauffeurApp.LogIn();
+            var menu = NavigationService.GetViewModel<MainMenuViewModel>();
+
+            menu.SelectedItem = menu.MenuItems.First(i => i.Text == "Feedback");
+
+            var mail = Android.StandIn.AndroidDevice.StartedActivities.Last(i => i.Action == Android.Content.Intent.ActionSendMultiple);
+            Assert.StartsWith("iChauffeur Android Log files from v", mail.GetStringExtra(Android.Content.Intent.ExtraSubject));
+            Assert.NotEmpty(mail.GetParcelableArrayListExtra(Android.Content.Intent.ExtraStream));
+
+            menu.SelectedItem = menu.MenuItems.First(i => i.Text == "Sign Out");
+            try
+            {
+                ChauffeurApp.WaitFor(() => ApplicationContext.ActiveUser == null && NavigationService.CurrentView is Zalretor.Chauffeur.Views.LoginView);
+                Assert.Contains(Page.Alerts, a => a.Title == "Log Out");
+            }
+            finally
+            {
+                await AggregatorJobTests.LogBackIn(ChauffeurApp.Aggregator(a => a));
+            }
+        }
     }
 }
