@@ -47,7 +47,8 @@ namespace Enterprise.Tests.Chauffeur
                 RootWorkItem.Services.Add<IMsalHttpClientFactory>(signIn);
                 RootWorkItem.Services.Add<ICustomWebUi>(signIn);
 
-                // the device has an email app (the menu offers to send the log files when it has)
+                // the device has a dialer and an email app (the menu offers to send the log files when it has)
+                Android.StandIn.AndroidDevice.InstalledActivities[Android.Content.Intent.ActionDial] = new Android.Content.ComponentName("com.android.dialer", "DialtactsActivity");
                 Android.StandIn.AndroidDevice.InstalledActivities[Android.Content.Intent.ActionSendMultiple] = new Android.Content.ComponentName("com.example.mail", "ComposeActivity");
                 new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();
                 new Android.App.Instrumentation().CallActivityOnCreate(new MainActivity(), null);

@@ -38,8 +38,6 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             home.GPS_ToggleClicked.Execute(null);
             Assert.Equal(gps, home.GPS_Enabled);
 
-            // the device has a dialer
-            Android.StandIn.AndroidDevice.InstalledActivities[Android.Content.Intent.ActionDial] = new Android.Content.ComponentName("com.android.dialer", "DialtactsActivity");
             home.CallLogisticsClicked.Execute(null);
             Assert.Contains(Android.StandIn.AndroidDevice.StartedActivities, i => i.Data?.ToString() == "tel:877-555-0100");
 

@@ -17,14 +17,11 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         {
             ChauffeurApp.LogIn();
             string id = AddActionWithSurvey();
-            var list = NavigationService.GetViewModel<ImmediateActionsViewModel>();
             var details = NavigationService.GetViewModel<ImmediateActionDetailsViewModel>();
             var survey = NavigationService.GetViewModel<SurveyViewModel>();
-            list.RefreshCommand.Execute(null);
-            ChauffeurApp.WaitFor(() => list.ImmediateActions?.Any(a => a.ReservationID == id) == true);
 
             // the action's survey comes first
-            list.ItemSelected = list.ImmediateActions.First(a => a.ReservationID == id);
+            SelectAction(id);
             ChauffeurApp.WaitFor(() => survey.SurveyData?.SurveyTitle == "Pickup check " + id && survey.Questions.Length == 1);
             survey.Questions[0].IsChecked = true;
             survey.OnAcceptClicked.Execute(null);
@@ -67,11 +64,8 @@ namespace Enterprise.Tests.Chauffeur.Jobs
                 });
             }
             ChauffeurApp.Aggregator(a => a.ImmediateActions.Update(true)).Wait();
-            var list = NavigationService.GetViewModel<ImmediateActionsViewModel>();
             var details = NavigationService.GetViewModel<ImmediateActionDetailsViewModel>();
-            list.RefreshCommand.Execute(null);
-            ChauffeurApp.WaitFor(() => list.ImmediateActions?.Any(a => a.ReservationID == id) == true);
-            list.ItemSelected = list.ImmediateActions.First(a => a.ReservationID == id);
+            SelectAction(id);
             ChauffeurApp.WaitFor(() => details.Details?.ReservationSecureID == "S-" + id && NavigationService.CurrentView is ImmediateActionDetailsView);
 
             details.GreeterContactClicked.Execute(null);
@@ -95,6 +89,15 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             var trip = ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == id);
             Assert.Equal("503", (string)trip["GreeterAccountID"]);
             Assert.Equal("ZT-1001", (string)trip["Details"]["VehicleLicensePlate"]);
+        }
+
+        // the driver refreshes the list of immediate actions and taps the action
+        private static void SelectAction(string id)
+        {
+            var list = NavigationService.GetViewModel<ImmediateActionsViewModel>();
+            list.RefreshCommand.Execute(null);
+            ChauffeurApp.WaitFor(() => list.ImmediateActions?.Any(a => a.ReservationID == id) == true);
+            list.ItemSelected = list.ImmediateActions.First(a => a.ReservationID == id);
         }
 
         // an action of its own type with a one-question survey for that type

@@ -58,14 +58,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         {
             ChauffeurApp.LogIn();
             string id = NewTrip();
-            var list = NavigationService.GetViewModel<CurrentReservationsViewModel>();
-            var detail = NavigationService.GetViewModel<CurrentReservationDetailViewModel>();
-            ChauffeurApp.WaitFor(() => list.CurrentReservations?.Any(r => r.ReservationID == id) == true);
-
-            list.ReservationDetailClicked.Execute(list.CurrentReservations.First(r => r.ReservationID == id));
-            Assert.Equal(id, detail.Composite.ReservationID);
-            detail.View.SendAppearing();
-            ChauffeurApp.WaitFor(() => detail.Composite.PickupStop?.Description != null && !detail.IsRefreshing);
+            var detail = OpenTrip(id);
 
             // the state buttons as CurrentReservationDetailView binds them
             var states = new CurrentReservationStateContent { BindingContext = detail, StateHandler = detail.StateHandler };
@@ -93,15 +86,8 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         {
             ChauffeurApp.LogIn();
             OwnTrips();
-            var list = NavigationService.GetViewModel<CurrentReservationsViewModel>();
-            var detail = NavigationService.GetViewModel<CurrentReservationDetailViewModel>();
-            ChauffeurApp.WaitFor(() => list.CurrentReservations?.Any(r => r.ReservationID == "1001") == true);
-            list.ReservationDetailClicked.Execute(list.CurrentReservations.First(r => r.ReservationID == "1001"));
-            detail.View.SendAppearing();
-            ChauffeurApp.WaitFor(() => detail.Composite.PickupStop?.Description != null && !detail.IsRefreshing);
+            var detail = OpenTrip("1001");
 
-            // the device has a dialer
-            AndroidDevice.InstalledActivities[Intent.ActionDial] = new ComponentName("com.android.dialer", "DialtactsActivity");
             detail.OnContactPassengerClicked.Execute(null);
             ChauffeurApp.WaitFor(() => detail.ShowContactCustomerPopup);
             Assert.Contains((string)detail.MaskedPhoneInfo.ToMaskedNumber, ChauffeurApp.Data["MaskedNumberPool"].Select(n => (string)n));
@@ -114,7 +100,8 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         public void ATripsDriverVehicleNameSignAndMapComeFromItsDetails()
         {
             ChauffeurApp.LogIn();
-            var detail = OpenTrip(NewTrip("1001"), out string id);
+            string id = NewTrip("1001");
+            var detail = OpenTrip(id);
 
             detail.OnEditDriver.Execute(null);
             Assert.True(detail.DriverListIsVisible);
@@ -146,7 +133,8 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         public void AnFboPickupIsCheckedInThroughTheFboPage()
         {
             ChauffeurApp.LogIn();
-            var detail = OpenTrip(NewTrip("1002", trip => trip["Details"]["Stops"][0]["LocationType"] = "FBO"), out string id);
+            string id = NewTrip("1002", trip => trip["Details"]["Stops"][0]["LocationType"] = "FBO");
+            var detail = OpenTrip(id);
             var fbo = NavigationService.GetViewModel<FBOViewModel>();
 
             new CurrentReservationStateContent { BindingContext = detail, StateHandler = detail.StateHandler }.OnStateChangeClick(new Label(), null);
@@ -175,7 +163,8 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         public void AGivenBackTripLeavesWithItsReason()
         {
             ChauffeurApp.LogIn();
-            var detail = OpenTrip(NewTrip(), out string id);
+            string id = NewTrip();
+            var detail = OpenTrip(id);
 
             detail.OnReservationActionClicked.Execute(ReservationAction.Canceled);
             ChauffeurApp.WaitFor(() => detail.GiveBackReasonListIsVisible);
@@ -187,15 +176,15 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         }
 
         // the trip's details as the driver opens them from the list of current reservations
-        private static CurrentReservationDetailViewModel OpenTrip(string id, out string tripID)
+        private static CurrentReservationDetailViewModel OpenTrip(string id)
         {
             var list = NavigationService.GetViewModel<CurrentReservationsViewModel>();
             var detail = NavigationService.GetViewModel<CurrentReservationDetailViewModel>();
             ChauffeurApp.WaitFor(() => list.CurrentReservations?.Any(r => r.ReservationID == id) == true);
             list.ReservationDetailClicked.Execute(list.CurrentReservations.First(r => r.ReservationID == id));
+            Assert.Equal(id, detail.Composite.ReservationID);
             detail.View.SendAppearing();
             ChauffeurApp.WaitFor(() => detail.Composite.PickupStop?.Description != null && !detail.IsRefreshing);
-            tripID = id;
             return detail;
         }
 
