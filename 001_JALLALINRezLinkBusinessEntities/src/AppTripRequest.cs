@@ -378,7 +378,7 @@ namespace JALLALIN.RezLink.BusinessEntities
                 OnPropertyChanged(nameof(TripProcessState));
             }
         }
-        [XmlAttribute]
+        [XmlElement]
         [DataMember]
         public DateTime? StateTimeStamp
         {

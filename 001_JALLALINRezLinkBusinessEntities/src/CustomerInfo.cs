@@ -92,7 +92,7 @@ namespace JALLALIN.RezLink.BusinessEntities {
         [DefaultValue(typeof(short), "1")]
         [XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [DataMember]
-        public short CreateAddress { get; set; }
+        public short CreateAddress { get; set; } = 1;
 
 
         [XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -358,7 +358,7 @@ namespace JALLALIN.RezLink.BusinessEntities {
         [DefaultValue(typeof(short), "1")]
         [XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [DataMember]
-        public short UpdateIfExists { get; set; }
+        public short UpdateIfExists { get; set; } = 1;
 
 
         

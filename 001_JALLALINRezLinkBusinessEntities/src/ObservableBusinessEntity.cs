@@ -35,7 +35,7 @@ namespace JALLALIN.RezLink.BusinessEntities
         protected T GetValue<T>([CallerMemberName] string propertyName = null)
         {
             object value;
-            if (m_values.TryGetValue(propertyName, out value) && value is T)
+            if ((m_values ??= new Dictionary<string, object>()).TryGetValue(propertyName, out value) && value is T)
             {
                 return (T)value;
             }
@@ -45,7 +45,7 @@ namespace JALLALIN.RezLink.BusinessEntities
         protected void SetValue<T>(T value, [CallerMemberName] string propertyName = null)
         {
             object current;
-            if (m_values.TryGetValue(propertyName, out current) && Equals(current, value))
+            if ((m_values ??= new Dictionary<string, object>()).TryGetValue(propertyName, out current) && Equals(current, value))
             {
                 return;
             }

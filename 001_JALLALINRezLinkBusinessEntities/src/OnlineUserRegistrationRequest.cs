@@ -36,7 +36,7 @@ namespace JALLALIN.RezLink.BusinessEntities
         public string Issuer { get; set; }
         [DataMember, XmlAttribute]
         public string IssuerAssignedId { get; set; }
-        [DataMember, XmlAttribute]
+        [DataMember, XmlElement]
         public CustomerType? CustomerType { get; set; }
         [DataMember, XmlAttribute]
         public bool IsLookup { get; set; }

@@ -294,6 +294,7 @@ namespace JALLALIN.RezLink.BusinessEntities
             if (ProfileType.AccountPax == scenario || ProfileType.BillingAgent == scenario ||
                        ProfileType.Pilot == scenario || ProfileType.AccountBookingAgent == scenario)
             {
+                validateProfileDetails = true;
                 if (AccountID < 0)
                 {
                     validateProfileDetails = false;

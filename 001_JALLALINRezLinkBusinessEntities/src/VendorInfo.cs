@@ -57,7 +57,7 @@ namespace JALLALIN.RezLink.BusinessEntities
         [System.Xml.Serialization.XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [DefaultValue((short)1)]
         [System.Runtime.Serialization.DataMember]
-        public short CreateAddress { get; set; }
+        public short CreateAddress { get; set; } = 1;
         [System.Xml.Serialization.XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [System.Runtime.Serialization.DataMember]
         public short CREDTLMT { get; set; }
@@ -301,7 +301,7 @@ namespace JALLALIN.RezLink.BusinessEntities
         [System.Xml.Serialization.XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [DefaultValue((short)1)]
         [System.Runtime.Serialization.DataMember]
-        public short UpdateIfExists { get; set; }
+        public short UpdateIfExists { get; set; } = 1;
         [System.Xml.Serialization.XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [DefaultValue("")]
         [System.Runtime.Serialization.DataMember]

@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Runtime.Serialization;
 using JALLALIN.RezLink.BusinessEntities;
 using JALLALIN.RezLink.BusinessEntities.DTO;
 using JALLALIN.RezLink.Serialization;
 using Xunit;
+using CustomerType = JALLALIN.RezLink.BusinessEntities.CustomerType;
 using DocumentType = JALLALIN.RezLink.BusinessEntities.VendorDocumentType;
 
 namespace Enterprise.Tests.BusinessEntities
@@ -21,6 +24,51 @@ namespace Enterprise.Tests.BusinessEntities
             Assert.Contains("ReservationChargesID=\"42\"", xml);
             Assert.Equal(42, back.ReservationChargesID);
             Assert.False(back.ActiveFlag);
+        }
+
+        [Fact]
+        public void NullableValuesWriteToXmlAndReadBack()
+        {
+            DateTime stamp = new DateTime(2024, 5, 1, 8, 30, 0);
+            string trip = new AppTripRequest { StateTimeStamp = stamp }.ToXmlString();
+            string user = new OnlineUserRegistrationRequest { CustomerType = CustomerType.Pilot }.ToXmlString();
+
+            Assert.Equal(stamp, ReadXml<AppTripRequest>(trip).StateTimeStamp);
+            Assert.Equal(CustomerType.Pilot, ReadXml<OnlineUserRegistrationRequest>(user).CustomerType);
+            Assert.Null(ReadXml<AppTripRequest>(new AppTripRequest().ToXmlString()).StateTimeStamp);
+        }
+
+        [Fact]
+        public void NewVendorAndCustomerCreateAndUpdateAddressAsDeclared()
+        {
+            VendorInfo vendor = ReadXml<VendorInfo>(XmlSerializerDeserializer.GetSerializedXmlString(new VendorInfo()).ToString());
+            CustomerInfo customer = ReadXml<CustomerInfo>(XmlSerializerDeserializer.GetSerializedXmlString(new CustomerInfo()).ToString());
+
+            Assert.Equal(new short[] { 1, 1, 1, 1 }, new[] { vendor.CreateAddress, vendor.UpdateIfExists, customer.CreateAddress, customer.UpdateIfExists });
+        }
+
+        [Fact]
+        public void PropertyBagEntitiesReadBackThroughDataContract()
+        {
+            Survey survey = ReadDataContract(new Survey { SurveyID = 3, SurveyTitle = "Ride" });
+
+            Assert.Equal(3, survey.SurveyID);
+            Assert.Equal("Ride", survey.SurveyTitle);
+            Assert.True(ReadDataContract(new BaseResponse { StatusCode = BaseResponse.StatusCodeSuccess }).IsSuccessful);
+        }
+
+        private static T ReadXml<T>(string xml)
+        {
+            return (T)XmlSerializerDeserializer.GetDeserializedObject(typeof(T), xml);
+        }
+
+        private static T ReadDataContract<T>(T value)
+        {
+            DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+            using MemoryStream stream = new MemoryStream();
+            serializer.WriteObject(stream, value);
+            stream.Position = 0;
+            return (T)serializer.ReadObject(stream);
         }
 
         [Fact]
@@ -91,9 +139,12 @@ namespace Enterprise.Tests.BusinessEntities
         [Fact]
         public void ProfileValidationRejectsUnknownScenarioAndNegativeAccount()
         {
-            ReservationInterestedParties party = new ReservationInterestedParties { AccountID = -1 };
+            ReservationInterestedParties party = new ReservationInterestedParties { AccountID = 5501 };
 
+            Assert.All(new[] { ProfileType.AccountPax, ProfileType.BillingAgent, ProfileType.Pilot, ProfileType.AccountBookingAgent },
+                scenario => Assert.True(party.ValidateUserProfileDetails(scenario)));
             Assert.False(party.ValidateUserProfileDetails("Unknown"));
+            party.AccountID = -1;
             Assert.False(party.ValidateUserProfileDetails(ProfileType.AccountPax));
         }
 
