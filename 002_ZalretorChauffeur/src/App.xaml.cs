@@ -48,9 +48,8 @@ namespace Zalretor.Chauffeur
             {
                 MainThread.BeginInvokeOnMainThread(async () =>
                 {
-                    NavigationService.GetViewModel<LoginViewModel>().OnLoginButtonClicked();
-                    await Task.Delay(2000);
                     NavigationService.SetHomeView<LoginView>(false, true);
+                    NavigationService.GetViewModel<LoginViewModel>().OnLoginButtonClicked();
                 });
             }
             catch (Exception ex)

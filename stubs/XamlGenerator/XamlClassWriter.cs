@@ -108,6 +108,15 @@ namespace XamlGenerator
             {
                 Line(field.Key + " = new " + field.Value + "();");
             }
+            // A FlyoutPage's Flyout and Detail given as named pages.
+            foreach (XElement property in m_file.Root.Elements().Where(e => e.Name.LocalName.EndsWith(".Flyout") || e.Name.LocalName.EndsWith(".Detail")))
+            {
+                XAttribute page = property.Elements().Select(e => e.Attribute(XamlFile.X + "Name")).FirstOrDefault();
+                if (page != null && m_fields.Any(f => f.Key == Identifier(page.Value)))
+                {
+                    Line("this." + property.Name.LocalName.Substring(property.Name.LocalName.LastIndexOf('.') + 1) + " = " + Identifier(page.Value) + ";");
+                }
+            }
             Close();
 
             Close();

@@ -20,7 +20,7 @@ namespace Zalretor.Chauffeur.Entities
         private static bool s_networkDown;
         private static string s_loginMessage;
         private static string s_selectedVehicleName;
-        private static ObservableCollection<UserVendorVehicle> s_filteredUserVendorVehicleList;
+        private static ObservableCollection<UserVendorVehicle> s_filteredUserVendorVehicleList = new ObservableCollection<UserVendorVehicle>();
 
         public static event EventHandler UserChanged;
         public static event Action<AccountInfo> SelectedAccountChanged;

@@ -106,6 +106,13 @@ namespace Zalretor.Chauffeur.Services
 			// the surveys belong to immediate actions: have them at hand when the actions are
 			ImmediateActions.Updated += OnImmediateActionsUpdated;
 			ApplicationContext.NetworkStatusChanged += OnNetworkStatusChanged;
+
+			// a new push-notification id of the device reaches the server while a user is logged in
+			var pushNotifications = RootWorkItem.Services.Get<IPushNotifications>();
+			if (pushNotifications != null)
+			{
+				pushNotifications.IdentifierChanged += (s, e) => { if (ApplicationContext.ActiveUser != null) { _ = SendDeviceID(); } };
+			}
 		}
 
 		public void Dispose()
@@ -204,6 +211,7 @@ namespace Zalretor.Chauffeur.Services
 			}
 
 			ApplicationContext.ActiveUser = activeUser;
+			await SendDeviceID();
 			if (accounts.Length > 1)
 			{
 				return accounts.Length;
@@ -241,6 +249,31 @@ namespace Zalretor.Chauffeur.Services
 				DataCleared?.Invoke(this, EventArgs.Empty);
 			}
 			return true;
+		}
+
+		// the device's push-notification id, where the server sends the user's notifications
+		private async Task SendDeviceID()
+		{
+			var id = RootWorkItem.Services.Get<IPushNotifications>()?.ID;
+			if (!string.IsNullOrEmpty(id))
+			{
+				await Call(async s => { await s.SendApplicationDeviceIDAsync(id); return true; });
+			}
+		}
+
+		/// <summary>
+		/// Tells the server whether the user wants push notifications.
+		/// </summary>
+		public async Task<bool> SetNotifications(bool enabled)
+		{
+			var response = await Call(s =>
+			{
+				var request = s.GenerateRequest<SetNotificationRequest>();
+				request.AssociateSecureID = ApplicationContext.ActiveUser?.TrackingDriverID;
+				request.NotificationsFlag = enabled;
+				return s.SetNotificationsAsync(request);
+			});
+			return response?.IsSuccessful == true;
 		}
 
 		public bool UpdateSession(string session)

@@ -60,6 +60,7 @@ namespace Zalretor.Chauffeur.ViewModels
                     await m_pushNotifications.Enable();
                 else
                     await m_pushNotifications.Disable();
+                await AggregatorService.SetNotifications(enable);
             }
             catch (Exception ex)
             {

@@ -1,4 +1,5 @@
 using Microsoft.Maui.Controls;
+using OpenNETCF.MVVM;
 
 namespace Zalretor.Chauffeur.Views
 {
@@ -8,6 +9,7 @@ namespace Zalretor.Chauffeur.Views
         {
             NavigationPage.SetHasNavigationBar(this, false);
             InitializeComponent();
+            BindingContext = NavigationService.GetRegisteredViewModel<HomePage>(this);
         }
     }
 }

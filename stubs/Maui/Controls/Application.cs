@@ -1,10 +1,12 @@
 // Stand-in for Microsoft.Maui.Controls' Application and Window: Current is a plain static (set by MauiAppBuilder.Build),
-// MainPage a plain property; the base CreateWindow returns a Window holding the MainPage.
+// MainPage a plain property whose page appears when set (the page it replaces disappears); the base CreateWindow
+// returns a Window holding the MainPage.
 namespace Microsoft.Maui.Controls
 {
     public class Application : Element
     {
         private ResourceDictionary m_resources;
+        private Page m_mainPage;
 
         public Application()
         {
@@ -12,7 +14,21 @@ namespace Microsoft.Maui.Controls
 
         public static Application Current { get; set; }
 
-        public Page MainPage { get; set; }
+        public Page MainPage
+        {
+            get { return m_mainPage; }
+            set
+            {
+                Page old = m_mainPage;
+                if (old == value)
+                {
+                    return;
+                }
+                m_mainPage = value;
+                old?.SendDisappearing();
+                value?.SendAppearing();
+            }
+        }
 
         // Created on first use, as in MAUI.
         public ResourceDictionary Resources

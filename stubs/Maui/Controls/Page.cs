@@ -1,9 +1,12 @@
 // Stand-in for Microsoft.Maui.Controls' Page, ContentPage, FlyoutPage, NavigationPage and INavigation.
 // Each page has a Navigation backed by plain lists (a page pushed onto a navigation shares it, as pages inside a
-// NavigationPage do); DisplayAlert records its alert in Page.Alerts and answers with the accept button; the host
-// raises Appearing/Disappearing with SendAppearing/SendDisappearing. Nothing is shown.
+// NavigationPage do); DisplayAlert records its alert in Page.Alerts and answers with the accept button. As in MAUI,
+// a page raises Appearing when it comes on screen (set as the MainPage, pushed, shown modally or shown again after a
+// pop; a NavigationPage's top page and a FlyoutPage's Flyout and Detail with their page) and Disappearing when it
+// goes off. Nothing is shown.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Microsoft.Maui.Controls
@@ -15,7 +18,7 @@ namespace Microsoft.Maui.Controls
 
         public Page()
         {
-            Navigation = new PageNavigation(this);
+            Navigation = new PageNavigation(this, this);
         }
 
         public event EventHandler Appearing;
@@ -36,17 +39,31 @@ namespace Microsoft.Maui.Controls
             return Task.FromResult(true);
         }
 
-        // MAUI calls these when the page comes on and goes off screen; here the host does.
+        // Called when the page comes on and goes off screen; the pages it shows come and go with it.
         public void SendAppearing()
         {
             OnAppearing();
             Appearing?.Invoke(this, EventArgs.Empty);
+            foreach (Page page in ShownPages())
+            {
+                page.SendAppearing();
+            }
         }
 
         public void SendDisappearing()
         {
             OnDisappearing();
             Disappearing?.Invoke(this, EventArgs.Empty);
+            foreach (Page page in ShownPages())
+            {
+                page.SendDisappearing();
+            }
+        }
+
+        // The pages this page shows inside itself.
+        internal virtual IEnumerable<Page> ShownPages()
+        {
+            return Enumerable.Empty<Page>();
         }
 
         protected virtual void OnAppearing()
@@ -93,6 +110,11 @@ namespace Microsoft.Maui.Controls
 
         public Page Detail { get; set; }
 
+        internal override IEnumerable<Page> ShownPages()
+        {
+            return new[] { Flyout, Detail }.Where(p => p != null);
+        }
+
         public bool IsPresented { get; set; }
     }
 
@@ -103,9 +125,15 @@ namespace Microsoft.Maui.Controls
         // The root is the bottom of this page's navigation stack.
         public NavigationPage(Page root)
         {
-            var navigation = new PageNavigation(root);
+            var navigation = new PageNavigation(root, this);
             Navigation = navigation;
             root.Navigation = navigation;
+        }
+
+        // The page on top: the last modal page, else the last page of the stack.
+        internal override IEnumerable<Page> ShownPages()
+        {
+            return new[] { Navigation.ModalStack.LastOrDefault() ?? Navigation.NavigationStack.Last() };
         }
 
         public static void SetHasNavigationBar(BindableObject page, bool value)
@@ -141,16 +169,20 @@ namespace Microsoft.Maui.Controls
         Task<Page> PopModalAsync(bool animated);
     }
 
-    // A navigation stack whose first page is the root (never popped) and a modal stack on top of it.
+    // A navigation stack whose first page is the root (never popped) and a modal stack on top of it. While its owner
+    // (the NavigationPage, or the page itself) is the main page, the page that comes on top appears and the one it
+    // covers or that leaves disappears.
     internal sealed class PageNavigation : INavigation
     {
         private readonly object m_lock = new object();
         private readonly List<Page> m_stack = new List<Page>();
         private readonly List<Page> m_modalStack = new List<Page>();
+        private readonly Page m_owner;
 
-        public PageNavigation(Page root)
+        public PageNavigation(Page root, Page owner)
         {
             m_stack.Add(root);
+            m_owner = owner;
         }
 
         public IReadOnlyList<Page> NavigationStack
@@ -182,11 +214,14 @@ namespace Microsoft.Maui.Controls
 
         public Task PushAsync(Page page, bool animated)
         {
+            Page covered;
             lock (m_lock)
             {
+                covered = Top();
                 m_stack.Add(page);
             }
             page.Navigation = this;
+            Switch(covered, page);
             return Task.CompletedTask;
         }
 
@@ -197,10 +232,15 @@ namespace Microsoft.Maui.Controls
 
         public Task<Page> PopAsync(bool animated)
         {
+            Page popped;
+            Page shown;
             lock (m_lock)
             {
-                return Task.FromResult(RemoveLast(m_stack, 1));
+                popped = RemoveLast(m_stack, 1);
+                shown = Top();
             }
+            Switch(popped, shown);
+            return Task.FromResult(popped);
         }
 
         public Task PopToRootAsync()
@@ -210,10 +250,16 @@ namespace Microsoft.Maui.Controls
 
         public Task PopToRootAsync(bool animated)
         {
+            Page popped = null;
             lock (m_lock)
             {
+                if (m_stack.Count > 1 && m_modalStack.Count == 0)
+                {
+                    popped = m_stack[m_stack.Count - 1];
+                }
                 m_stack.RemoveRange(1, m_stack.Count - 1);
             }
+            Switch(popped, popped == null ? null : m_stack[0]);
             return Task.CompletedTask;
         }
 
@@ -224,11 +270,14 @@ namespace Microsoft.Maui.Controls
 
         public Task PushModalAsync(Page page, bool animated)
         {
+            Page covered;
             lock (m_lock)
             {
+                covered = Top();
                 m_modalStack.Add(page);
             }
             page.Navigation = this;
+            Switch(covered, page);
             return Task.CompletedTask;
         }
 
@@ -239,10 +288,32 @@ namespace Microsoft.Maui.Controls
 
         public Task<Page> PopModalAsync(bool animated)
         {
+            Page popped;
+            Page shown;
             lock (m_lock)
             {
-                return Task.FromResult(RemoveLast(m_modalStack, 0));
+                popped = RemoveLast(m_modalStack, 0);
+                shown = Top();
             }
+            Switch(popped, shown);
+            return Task.FromResult(popped);
+        }
+
+        // The page on top: the last modal page, else the last page of the stack.
+        private Page Top()
+        {
+            return m_modalStack.Count > 0 ? m_modalStack[m_modalStack.Count - 1] : m_stack[m_stack.Count - 1];
+        }
+
+        // The page that leaves disappears and the one now on top appears, while this navigation is on screen.
+        private void Switch(Page leaving, Page coming)
+        {
+            if (leaving == null || leaving == coming || Application.Current?.MainPage != m_owner)
+            {
+                return;
+            }
+            leaving.SendDisappearing();
+            coming?.SendAppearing();
         }
 
         // Removes and returns the last page, or null when no more than keep pages are left.

@@ -298,6 +298,8 @@ namespace OpenNETCF.MVVM
                 throw new InvalidOperationException("NavigationService.ShowHome: no home view has been set (SetHomeView).");
             }
 
+            // the home view at its root, as it was first shown
+            home.Navigation.PopToRootAsync(false);
             RequireApplication().MainPage = home;
             return Task.CompletedTask;
         }

@@ -30,6 +30,9 @@ namespace Enterprise.Tests.Chauffeur
 
         public static JObject Driver => (JObject)Data["Users"][0];
 
+        // how long ago Android started the app
+        public static Stopwatch SinceStart { get; } = new Stopwatch();
+
         public static void Start()
         {
             lock (s_lock)
@@ -50,6 +53,7 @@ namespace Enterprise.Tests.Chauffeur
                 // the device has a dialer and an email app (the menu offers to send the log files when it has)
                 Android.StandIn.AndroidDevice.InstalledActivities[Android.Content.Intent.ActionDial] = new Android.Content.ComponentName("com.android.dialer", "DialtactsActivity");
                 Android.StandIn.AndroidDevice.InstalledActivities[Android.Content.Intent.ActionSendMultiple] = new Android.Content.ComponentName("com.example.mail", "ComposeActivity");
+                SinceStart.Start();
                 new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();
                 new Android.App.Instrumentation().CallActivityOnCreate(new MainActivity(), null);
                 FirstPage = Microsoft.Maui.Controls.Application.Current.MainPage;
@@ -62,18 +66,25 @@ namespace Enterprise.Tests.Chauffeur
         {
             Start();
             var login = NavigationService.GetViewModel<LoginViewModel>();
-            if (Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null)
+            if (Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount == null)
             {
-                return;
+                WaitFor(() => login.AccountListIsVisible || Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null);
+                if (login.AccountListIsVisible)
+                {
+                    login.OnAcceptAccountClicked.Execute(login.AccountList[0]);
+                }
+                WaitFor(() => Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null);
             }
-            WaitFor(() => login.AccountListIsVisible || Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null);
-            // App shows LoginView as home two seconds after start; the driver picks an account after that
-            Thread.Sleep(2500);
-            if (login.AccountListIsVisible)
-            {
-                login.OnAcceptAccountClicked.Execute(login.AccountList[0]);
-            }
-            WaitFor(() => Zalretor.Chauffeur.Entities.ApplicationContext.SelectedAccount != null);
+            // each job starts from home, where the tab bar's Home button brings the driver
+            WaitFor(() => Microsoft.Maui.Controls.Application.Current.MainPage is Microsoft.Maui.Controls.NavigationPage);
+            NavigationService.ShowHome().Wait();
+        }
+
+        // the driver taps one of the home page's actions (Current Reservations, Messages, ...)
+        public static void OpenFromHome(string action)
+        {
+            var home = NavigationService.GetViewModel<HomePageViewModel>();
+            home.ActionOptionSelected.Execute(home.Actions.First(a => a.Name == action));
         }
 
         public static T Aggregator<T>(Func<DataAggregatorService, T> get) => get(RootWorkItem.Services.Get<DataAggregatorService>());

@@ -33,8 +33,10 @@ namespace Enterprise.Tests.Chauffeur
             Assert.Equal("driver1", ApplicationContext.ActiveUser.Username);
             // the account list is sorted by name: "Zalretor Airport Cars" (102) comes first
             Assert.Equal("102", ApplicationContext.SelectedAccount.AccountID);
-            ChauffeurApp.WaitFor(() => Application.Current.MainPage is NavigationPage);
-            Assert.IsType<HomeWrapView>(Application.Current.MainPage.Navigation.NavigationStack[0]);
+            // home stays on screen once the log-in has put it there, and shows the home page with its view model
+            ChauffeurApp.WaitFor(() => ChauffeurApp.SinceStart.Elapsed.TotalSeconds > 3);
+            var wrap = Assert.IsType<HomeWrapView>(Assert.IsType<NavigationPage>(Application.Current.MainPage).Navigation.NavigationStack[0]);
+            Assert.Same(NavigationService.GetViewModel<HomePageViewModel>(), Assert.IsType<HomePage>(wrap.Detail).BindingContext);
             Assert.False(login.AccountListIsVisible);
         }
     }

@@ -59,8 +59,8 @@ public class MockSession : ISession
         };
         m_reservations = new List<CurrentReservationSummary>();
         m_details = new Dictionary<string, CurrentReservationDetails>();
-        AddReservation("1001", "Ann Archer", now.AddHours(2), "501", "JFK Terminal 4, Jamaica, NY", "200 Park Ave, New York, NY");
-        AddReservation("1002", "Bob Baker", now.AddDays(1), "0", "15 W 53rd St, New York, NY", "LGA Terminal B, Queens, NY");
+        AddReservation("1001", "Ann Archer", now.AddHours(2), "501", "JFK Terminal 4, Jamaica, NY", "200 Park Ave, New York, NY", "101");
+        AddReservation("1002", "Bob Baker", now.AddDays(1), "0", "15 W 53rd St, New York, NY", "LGA Terminal B, Queens, NY", "102");
         m_actions = new List<ImmediateAction>
         {
             new ImmediateAction { Action = ImmediateActionType.DnnAndVehicleInfo, ActionType = "Driver and vehicle", ReservationID = "2001", ReservationNumber = "R-2001", PickupDateTime = now.AddHours(5), PassengerName = "Cleo Carter", PriceLevelID = "1" }
@@ -403,7 +403,7 @@ public class MockSession : ISession
             m_actionDetails.TryGetValue(found.ReservationID, out var details);
             var stops = details?.locationCollection?.OrderBy(l => int.TryParse(l.SeqNo, out var n) ? n : 0).ToList();
             var summary = AddReservation(found.ReservationID, found.PassengerName, found.PickupDateTime,
-                action.IsGreeterFlag ? "0" : action.AscAssociateID ?? "0", stops?.FirstOrDefault()?.LocationSummary, stops?.LastOrDefault()?.LocationSummary);
+                action.IsGreeterFlag ? "0" : action.AscAssociateID ?? "0", stops?.FirstOrDefault()?.LocationSummary, stops?.LastOrDefault()?.LocationSummary, m_account?.AccountID);
             summary.ReservationNumber = found.ReservationNumber;
             summary.PriceLevelID = found.PriceLevelID;
             summary.IsGreeterFlag = action.IsGreeterFlag;
@@ -448,7 +448,7 @@ public class MockSession : ISession
                 return Task.FromResult(NotAvailable);
             }
             m_market.Remove(found);
-            var summary = AddReservation(found.ReservationID, null, found.PickupDateTime, "0", found.PickupInformation, found.DropoffInformation);
+            var summary = AddReservation(found.ReservationID, null, found.PickupDateTime, "0", found.PickupInformation, found.DropoffInformation, m_account?.AccountID);
             summary.ReservationNumber = found.ReservationNumber;
             summary.PriceLevelID = found.PriceLevelID;
             summary.VehicleType = found.VehicleType;
@@ -650,13 +650,13 @@ public class MockSession : ISession
 
     private static GenericResponse Response(string code, string message = null) => new GenericResponse { StatusCode = code, StatusMessage = message };
 
-    private CurrentReservationSummary AddReservation(string id, string passenger, DateTime pickup, string driverID, string from, string to)
+    private CurrentReservationSummary AddReservation(string id, string passenger, DateTime pickup, string driverID, string from, string to, string vendorID)
     {
         var summary = new CurrentReservationSummary
         {
             ReservationID = id, ReservationNumber = "R-" + id, SecureID = "S-" + id, PassengerName = passenger, PickupTime = pickup,
             SpotTime = pickup.AddMinutes(-15), SpotTimeUTC = pickup.AddMinutes(-15).ToUniversalTime(), TripEndTimeUTC = pickup.AddHours(1).ToUniversalTime(),
-            ascDriverID = driverID, VehicleType = "Sedan", TripType = "Transfer", PriceLevelID = "1", ReservationStatus = "NotStarted"
+            ascDriverID = driverID, VendorID = vendorID, VehicleType = "Sedan", TripType = "Transfer", PriceLevelID = "1", ReservationStatus = "NotStarted"
         };
         m_reservations.Add(summary);
         m_details[id] = new CurrentReservationDetails

@@ -39,7 +39,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Equal(after.TotalItems, home.Actions.First(a => a.Name == "Current Reservations").TotalCount);
 
             // the current reservations page appearing marks them seen
-            NavigationService.GetViewModel<CurrentReservationsViewModel>().View.SendAppearing();
+            ChauffeurApp.OpenFromHome("Current Reservations");
             ChauffeurApp.WaitFor(() => ChauffeurApp.Aggregator(a => a.GetCurrentReservationsCounts()).NewItems == 0);
         }
 
@@ -108,7 +108,9 @@ namespace Enterprise.Tests.Chauffeur.Jobs
                 await aggregator.RefreshCurrentReservations(true);
 
                 Assert.IsType<MockSession>(RootWorkItem.Services.Get<IAPIService>().Session);
-                Assert.Contains(aggregator.CurrentReservations, r => r.PassengerName == "Ann Archer");
+                var list = NavigationService.GetViewModel<CurrentReservationsViewModel>();
+                ChauffeurApp.OpenFromHome("Current Reservations");
+                ChauffeurApp.WaitFor(() => list.CurrentReservations?.Any(r => r.PassengerName == "Ann Archer") == true);
             }
             finally
             {

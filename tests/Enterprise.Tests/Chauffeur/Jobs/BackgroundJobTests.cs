@@ -5,6 +5,7 @@ using Android.App;
 using Firebase.Messaging;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
+using Newtonsoft.Json.Linq;
 using OpenNETCF.IoC;
 using OpenNETCF.MVVM;
 using Zalretor.Chauffeur;
@@ -81,7 +82,10 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             ((Plugin.Firebase.CloudMessaging.FirebaseCloudMessagingImplementation)Plugin.Firebase.CloudMessaging.CrossFirebaseCloudMessaging.Current).OnTokenRefresh("fcm-device-1");
             AndroidNotificationService.PushNotificationService.OnNewToken("fcm-device-1");
             ChauffeurApp.WaitFor(() => settings.DeviceID == "fcm-device-1");
+            // the server learns where to send notifications, and whether the driver wants them
+            ChauffeurApp.WaitFor(() => (string)ChauffeurApp.Driver["ApplicationDeviceID"] == "fcm-device-1");
             settings.NotificationsEnabled = true;
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["NotificationsFlag"]?.Value<bool>() == true);
 
             // a message from the dispatch system carries data; one from the passenger app, a notification
             new AndroidNotificationListener().OnMessageReceived(new RemoteMessage(new Dictionary<string, string> { ["title"] = "Trip", ["body"] = "Trip 4411 was assigned to you" }, null));
@@ -94,10 +98,19 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.DoesNotContain(home.Notifications, n => n.Text == "Trip 4411 was assigned to you");
 
             settings.NotificationsEnabled = false;
-            ChauffeurApp.WaitFor(() => !settings.IsBusy && !settings.NotificationsEnabled);
+            ChauffeurApp.WaitFor(() => !settings.IsBusy && !settings.NotificationsEnabled && ChauffeurApp.Driver["NotificationsFlag"].Value<bool>() == false);
             new AndroidNotificationListener().OnMessageReceived(new RemoteMessage(new Dictionary<string, string> { ["body"] = "Trip 4412 was assigned to you" }, null));
             await Task.Delay(300);
             Assert.DoesNotContain(home.Notifications, n => n.Text == "Trip 4412 was assigned to you");
+
+            // the next log-in tells the server the device's id again
+            lock (ChauffeurApp.Data)
+            {
+                ChauffeurApp.Driver["ApplicationDeviceID"] = null;
+            }
+            await ChauffeurApp.Aggregator(a => a.Logout());
+            await AggregatorJobTests.LogBackIn(ChauffeurApp.Aggregator(a => a));
+            Assert.Equal("fcm-device-1", (string)ChauffeurApp.Driver["ApplicationDeviceID"]);
         }
 
         [Fact]

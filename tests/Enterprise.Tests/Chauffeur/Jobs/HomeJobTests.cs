@@ -18,8 +18,14 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             ChauffeurApp.LogIn();
             var home = NavigationService.GetViewModel<HomePageViewModel>();
             var user = ChauffeurApp.Driver;
+            lock (ChauffeurApp.Data)
+            {
+                ((JArray)user["Messages"]).Add(new JObject { ["MessageID"] = "h" + user["Messages"].Count(), ["Topic"] = "Parking", ["Text"] = "Lot C is closed." });
+            }
 
-            home.RefreshCommand.Execute(null);
+            // home refreshes each time it appears: back from the messages page
+            ChauffeurApp.OpenFromHome("Messages");
+            NavigationService.GetViewModel<MessagesViewModel>().NavBackClicked.Execute(null);
 
             ChauffeurApp.WaitFor(() => !home.IsRefreshing && Count(home, "Messages") == ((JArray)user["Messages"]).Count
                 && Count(home, "Market Reservations") == ((JArray)user["MarketReservations"]).Count
@@ -31,6 +37,13 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Equal(new[] { "Zalretor Airport Cars", "Zalretor Limousine" }, home.AccountList.Select(a => a.AccountName));
             home.OnCancelAccountClicked.Execute(null);
             Assert.False(home.AccountListIsVisible);
+            // switching account and back
+            foreach (var account in home.AccountList.Reverse().ToList())
+            {
+                home.AccountClicked.Execute(null);
+                home.OnAcceptAccountClicked.Execute(account);
+                ChauffeurApp.WaitFor(() => ApplicationContext.SelectedAccount == account && !home.AccountListIsVisible);
+            }
 
             bool gps = home.GPS_Enabled;
             home.GPS_ToggleClicked.Execute(null);

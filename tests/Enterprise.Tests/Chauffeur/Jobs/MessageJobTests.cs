@@ -1,6 +1,7 @@
 using System.Linq;
 using OpenNETCF.MVVM;
 using Zalretor.Chauffeur.ViewModels;
+using Zalretor.Chauffeur.Views;
 using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
@@ -13,14 +14,16 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         {
             ChauffeurApp.LogIn();
             var messages = NavigationService.GetViewModel<MessagesViewModel>();
-            messages.RefreshCommand.Execute(null);
+            ChauffeurApp.OpenFromHome("Messages");
             ChauffeurApp.WaitFor(() => messages.Messages?.Any(m => m.MessageID == "2") == true);
 
             messages.MessageDetailClicked.Execute(messages.Messages.First(m => m.MessageID == "2"));
-            Assert.Equal("2", messages.SelectedMessage.MessageID);
+            Assert.IsType<MessageDetailView>(NavigationService.CurrentView);
             messages.MarkReadClicked.Execute(null);
 
             ChauffeurApp.WaitFor(() => (bool)ChauffeurApp.Driver["Messages"].First(m => (string)m["MessageID"] == "2")["IsRead"]);
+            // back home, at its root
+            Assert.IsType<HomeWrapView>(Assert.Single(NavigationService.Navigation.NavigationStack));
         }
     }
 }

@@ -183,7 +183,6 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             ChauffeurApp.WaitFor(() => list.CurrentReservations?.Any(r => r.ReservationID == id) == true);
             list.ReservationDetailClicked.Execute(list.CurrentReservations.First(r => r.ReservationID == id));
             Assert.Equal(id, detail.Composite.ReservationID);
-            detail.View.SendAppearing();
             ChauffeurApp.WaitFor(() => detail.Composite.PickupStop?.Description != null && !detail.IsRefreshing);
             return detail;
         }
