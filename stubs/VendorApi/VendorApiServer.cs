@@ -543,6 +543,7 @@ namespace VendorApi
             details["VendorVehicleSecureID"] = body["VendorVehicleSecureID"];
             details["VehicleLicensePlate"] = body["VehicleLicensePlate"];
             details["VehicleMakeModel"] = body["VehicleModelMake"];
+            details["VehicleDeviceID"] = body["VehicleDeviceID"];
             details["DriverName"] = List(user, "Drivers").FirstOrDefault(d => (string)d["DriverID"] == associate)?["DriverName"];
             List(user, "CurrentReservations").Add(reservation);
             return Status("3");
@@ -660,6 +661,7 @@ namespace VendorApi
                 ["DocumentFileName"] = body["DocumentFileName"],
                 ["ShortDescription"] = body["Description"],
                 ["ExpirationDate"] = IsNull(body["ExpirationDate"]) ? DateTime.MaxValue : body["ExpirationDate"],
+                ["VendorVehicleID"] = body["VendorVehicleID"],
                 ["VendorVehicleSecureID"] = body["VendorVehicleSecureID"],
                 ["AssociateSecureID"] = body["AssociateSecureID"],
                 ["DocumentFileContent"] = body["DocumentFileContent"],

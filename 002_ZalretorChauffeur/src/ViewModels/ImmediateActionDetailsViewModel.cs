@@ -449,6 +449,7 @@ namespace Zalretor.Chauffeur.ViewModels
                 }
 
                 SelectedAction.VendorVehicleSecureID = Details.VendorVehicleSecureID;
+                SelectedAction.VehicleDeviceID = Details.VehicleDeviceID;
 
                 SelectedAction.VehicleModelMake = Details.VehicleModelMake;
                 SelectedAction.AssociateName = ApplicationContext.ActiveUser.DisplayName;

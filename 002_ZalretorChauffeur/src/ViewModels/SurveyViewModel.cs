@@ -9,7 +9,7 @@ namespace Zalretor.Chauffeur.ViewModels
 {
     /// <summary>
     /// One survey to answer before an immediate action is confirmed (SurveyView): the questions that apply to
-    /// the driver or the greeter. Submitting closes the view and raises Accepted with the answers in Questions.
+    /// the driver or the greeter. Submitting raises Accepted with the answers in Questions; the caller closes the view.
     /// </summary>
     public class SurveyViewModel : ViewModelBase
     {
@@ -83,7 +83,6 @@ namespace Zalretor.Chauffeur.ViewModels
                         return;
                     }
 
-                    await NavigationService.NavigateBack(true);
                     Accepted?.Invoke(this, EventArgs.Empty);
                 });
             }

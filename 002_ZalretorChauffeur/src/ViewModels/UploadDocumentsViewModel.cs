@@ -203,12 +203,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    m_vehicles = ApplicationContext.FilteredUserVendorVehicleList?.ToList();
-                    if ((m_vehicles == null || m_vehicles.Count == 0) && Session != null)
-                    {
-                        m_vehicles = await Session.GetVendorVehicles();
-                    }
-                    m_vehicles = m_vehicles ?? new List<UserVendorVehicle>();
+                    m_vehicles = (Session != null ? await Session.GetVendorVehicles() : null) ?? new List<UserVendorVehicle>();
                     ShowList(PickList.Vehicle, m_vehicles.Select(v => new ItemList() { ItemID = v.ItemID, ItemName = v.ItemName }));
                 });
             }

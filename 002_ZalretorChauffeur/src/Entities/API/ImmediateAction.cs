@@ -24,6 +24,7 @@ namespace Zalretor.Chauffeur.Entities.API
         public string VendorVehicleSecureID { get; set; }
         public string VehicleLicensePlate { get; set; }
         public string VehicleModelMake { get; set; }
+        public string VehicleDeviceID { get; set; }
         public bool HighlightPassengerName { get; set; }
         public bool HighlightPickupDateTime { get; set; }
         public bool HighlightTripType { get; set; }

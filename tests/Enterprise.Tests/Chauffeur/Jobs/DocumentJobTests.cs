@@ -50,6 +50,35 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         }
 
         [Fact]
+        public void UploadDocumentsOffersTheAccountsVehiclesAndSendsTheChosenOnesIds()
+        {
+            ChauffeurApp.LogIn();
+            // a vehicle just added (the app's own vehicle list then holds what the driver last chose from)
+            VehicleJobTests.AddVehicle();
+            var home = NavigationService.GetViewModel<HomePageViewModel>();
+            home.ActionOptionSelected.Execute(home.Actions.Single(a => a.Name == "Upload Documents"));
+            var upload = NavigationService.GetViewModel<UploadDocumentsViewModel>();
+            upload.OnCategoryClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => upload.ListIsVisible);
+            upload.OnAcceptClicked.Execute(upload.ItemList.Single(i => i.ItemName == "Vehicle Docs"));
+
+            upload.OnVehicleClicked.Execute(null);
+
+            ChauffeurApp.WaitFor(() => upload.ListIsVisible);
+            Assert.Equal(ChauffeurApp.Driver["Vehicles"].Select(v => (string)v["VendorVehicleSecureID"]), upload.ItemList.Select(i => i.ItemID));
+            upload.OnAcceptClicked.Execute(upload.ItemList.First());
+            upload.OnTypeClicked.Execute(null);
+            upload.OnAcceptClicked.Execute(upload.ItemList.Single(i => i.ItemName == "Insurance"));
+            TakePicture("registration.jpg", upload.OnGalleryClicked, () => upload.DocumentImageSource != null);
+            int documents = ChauffeurApp.Driver["Documents"].Count();
+            upload.OnSaveDocumentClicked.Execute(null);
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["Documents"].Count() > documents);
+            var sent = ChauffeurApp.Driver["Documents"].Last();
+            Assert.Equal(new[] { "701", "V-701" }, new[] { (string)sent["VendorVehicleID"], (string)sent["VendorVehicleSecureID"] });
+        }
+
+        [Fact]
         public void ThePhotoIsUploadedOnlyOnceTakenAndTheMapKeyToggles()
         {
             ChauffeurApp.LogIn();

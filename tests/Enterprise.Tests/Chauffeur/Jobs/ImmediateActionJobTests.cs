@@ -42,6 +42,42 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         }
 
         [Fact]
+        public void ConfirmingAnActionAfterItsSurveyReturnsToTheList()
+        {
+            ChauffeurApp.LogIn();
+            string id = AddActionWithSurvey();
+            var home = NavigationService.GetViewModel<HomePageViewModel>();
+            int pages = NavigationService.Navigation.NavigationStack.Count;
+            home.ActionOptionSelected.Execute(home.Actions.Single(a => a.Name == "Immediate Actions"));
+            var details = AnswerSurvey(id);
+
+            details.DriverClicked.Execute(null);
+            details.OnAcceptDriverClicked.Execute(details.ItemList.First());
+            details.ConfirmActionCommand.Execute(null);
+
+            ChauffeurApp.WaitFor(() => !details.IsBusy && ChauffeurApp.Driver["CurrentReservations"].Any(r => (string)r["ReservationID"] == id));
+            Assert.IsType<ImmediateActionsView>(NavigationService.CurrentView);
+            Assert.Equal(pages + 1, NavigationService.Navigation.NavigationStack.Count);
+        }
+
+        [Fact]
+        public void TheDeviceChosenForAnActionGoesWithItsConfirmation()
+        {
+            ChauffeurApp.LogIn();
+            string id = AddActionWithSurvey();
+            var details = AnswerSurvey(id);
+
+            details.DriverClicked.Execute(null);
+            details.OnAcceptDriverClicked.Execute(details.ItemList.First());
+            details.VehicleDeviceClicked.Execute(null);
+            details.OnAcceptVehicleDeviceClicked.Execute(details.ItemList.Single(i => i.ItemName == "Tablet 2"));
+            details.ConfirmActionCommand.Execute(null);
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["CurrentReservations"].Any(r => (string)r["ReservationID"] == id));
+            Assert.Equal("D2", (string)ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == id)["Details"]["VehicleDeviceID"]);
+        }
+
+        [Fact]
         public void AGreeterActionNeedsItsVehicleBeforeItIsConfirmed()
         {
             ChauffeurApp.LogIn();
@@ -100,7 +136,18 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             list.ItemSelected = list.ImmediateActions.First(a => a.ReservationID == id);
         }
 
-        // an action of its own type with a one-question survey for that type
+        // the driver taps the action and submits its survey; the action's details show next
+        private static ImmediateActionDetailsViewModel AnswerSurvey(string id)
+        {
+            var survey = NavigationService.GetViewModel<SurveyViewModel>();
+            SelectAction(id);
+            ChauffeurApp.WaitFor(() => NavigationService.CurrentView is SurveyView && survey.SurveyData?.SurveyTitle == "Pickup check " + id);
+            survey.OnAcceptClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => NavigationService.CurrentView is ImmediateActionDetailsView);
+            return NavigationService.GetViewModel<ImmediateActionDetailsViewModel>();
+        }
+
+        // an action of its own type with a one-question survey for that type and two devices to choose from
         private static string AddActionWithSurvey()
         {
             string id = (DateTime.UtcNow.Ticks % 100000000).ToString();
@@ -121,6 +168,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
                     {
                         ["ReservationSecureID"] = "S-" + id, ["ReferenceNumber"] = "R-" + id, ["CompanyName"] = "Zalretor", ["Market"] = "NYC",
                         ["DriverCollection"] = new JArray { new JObject { ["DriverID"] = "501", ["DriverName"] = "Dana Driver" }, new JObject { ["DriverID"] = "502", ["DriverName"] = "Sam Second" } },
+                        ["VehicleDeviceCollection"] = new JArray { new JObject { ["VehicleDeviceID"] = "D1", ["VehicleDeviceName"] = "Tablet 1" }, new JObject { ["VehicleDeviceID"] = "D2", ["VehicleDeviceName"] = "Tablet 2" } },
                         ["locationCollection"] = new JArray { new JObject { ["SeqNo"] = "1", ["LocationSummary"] = "EWR Terminal A, Newark, NJ" } }
                     }
                 });

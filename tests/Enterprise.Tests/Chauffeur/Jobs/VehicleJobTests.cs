@@ -14,6 +14,16 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         public void ANewVehicleIsSavedOnTheServerAndChosen()
         {
             ChauffeurApp.LogIn();
+            string number = AddVehicle();
+
+            var chosen = ApplicationContext.FilteredUserVendorVehicleList.Single(v => v.VehicleSelected == true);
+            Assert.Equal(number, chosen.PlateNumber);
+            Assert.StartsWith("V-", chosen.VendorVehicleSecureID);
+        }
+
+        // the driver adds a vehicle from the home page's vehicle plate; the server has it once this returns
+        internal static string AddVehicle()
+        {
             NavigationService.GetViewModel<HomePageViewModel>().VehiclePlateClicked.Execute(null);
             var plate = NavigationService.GetViewModel<VehiclePlateViewModel>();
             ChauffeurApp.WaitFor(() => plate.AllowedVehicleList?.Count > 0);
@@ -30,9 +40,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             plate.SaveVehiclePlateClicked.Execute(null);
 
             ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["Vehicles"].Any(v => (string)v["PlateNumber"] == number));
-            var chosen = ApplicationContext.FilteredUserVendorVehicleList.Single(v => v.VehicleSelected == true);
-            Assert.Equal(number, chosen.PlateNumber);
-            Assert.StartsWith("V-", chosen.VendorVehicleSecureID);
+            return number;
         }
     }
 }
