@@ -361,7 +361,7 @@ namespace VendorApi
                 case "GET fbos":
                     return Json(new JArray(List(Data, "FBOs").Where(f => query["airport"] != null
                         ? (string)f["AirportCode"] == query["airport"]
-                        : Matches(f["FBOName"], query["query"]))));
+                        : Matches(f["FBOName"], query["query"]) || Matches(f["AirportCode"], query["query"]))));
 
                 case "GET driverphoto":
                     return Json(user["DriverPhoto"] == null ? null : new JObject { ["Image"] = user["DriverPhoto"] });

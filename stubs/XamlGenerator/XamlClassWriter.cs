@@ -20,20 +20,23 @@ namespace XamlGenerator
         private readonly Dictionary<string, XamlFile> m_files;
         private readonly string m_projectDir;
         private readonly Action<Diagnostic> m_report;
+        private readonly Compilation m_compilation;
 
         private readonly List<string> m_types = new List<string>();
         private readonly List<KeyValuePair<string, string>> m_fields = new List<KeyValuePair<string, string>>();
+        private readonly List<XElement> m_named = new List<XElement>();
         private readonly StringBuilder m_out = new StringBuilder();
         private readonly HashSet<string> m_sourcesInProgress = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private int m_indent;
         private int m_tempCount;
 
-        public XamlClassWriter(XamlFile file, Dictionary<string, XamlFile> files, string projectDir, Action<Diagnostic> report)
+        public XamlClassWriter(XamlFile file, Dictionary<string, XamlFile> files, string projectDir, Action<Diagnostic> report, Compilation compilation)
         {
             m_file = file;
             m_files = files;
             m_projectDir = projectDir;
             m_report = report;
+            m_compilation = compilation;
 
             XAttribute rootName = file.Root.Attribute(XamlFile.X + "Name");
             RootName = rootName == null ? null : Identifier(rootName.Value);
@@ -108,6 +111,7 @@ namespace XamlGenerator
             {
                 Line(field.Key + " = new " + field.Value + "();");
             }
+            WriteTree();
             Close();
 
             Close();
@@ -152,6 +156,7 @@ namespace XamlGenerator
                 if (field != null && field != RootName && !m_fields.Any(f => f.Key == field))
                 {
                     m_fields.Add(new KeyValuePair<string, string>(field, type));
+                    m_named.Add(element);
                 }
             }
 
@@ -163,6 +168,98 @@ namespace XamlGenerator
             {
                 Walk(child, childInTemplate, false);
             }
+        }
+
+        // The named elements and the unnamed ones between them and the root (a property element such as <X.Flyout> ends
+        // the way up): the named ones are registered in the root's name scope, each gets its Parent and the plain
+        // {Binding Path} of each of its properties that has a BindableProperty field.
+        private void WriteTree()
+        {
+            var vars = new Dictionary<XElement, string>();
+            foreach (XElement named in m_named)
+            {
+                vars[named] = Identifier(named.Attribute(XamlFile.X + "Name").Value);
+            }
+            foreach (XElement named in m_named)
+            {
+                for (XElement up = named.Parent; up != m_file.Root && !XamlTypeResolver.IsPropertyElement(up) && !vars.ContainsKey(up); up = up.Parent)
+                {
+                    vars[up] = "__e" + vars.Count;
+                    Line("var " + vars[up] + " = new " + XamlTypeResolver.ElementType(up) + "();");
+                }
+            }
+            if (vars.Count == 0)
+            {
+                return;
+            }
+            Line("var __names = global::Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) ?? new global::Microsoft.Maui.Controls.Internals.NameScope();");
+            Line("global::Microsoft.Maui.Controls.Internals.NameScope.SetNameScope(this, __names);");
+            foreach (XElement named in m_named)
+            {
+                Line("__names.RegisterName(" + Literal(named.Attribute(XamlFile.X + "Name").Value) + ", " + vars[named] + ");");
+            }
+            foreach (KeyValuePair<XElement, string> element in vars.Where(e => !XamlTypeResolver.IsPropertyElement(e.Key.Parent)))
+            {
+                Line(element.Value + ".Parent = " + (element.Key.Parent == m_file.Root ? "this" : vars[element.Key.Parent]) + ";");
+            }
+            foreach (KeyValuePair<XElement, string> element in vars)
+            {
+                foreach (XAttribute attribute in element.Key.Attributes().Where(a => a.Name.Namespace == XNamespace.None))
+                {
+                    string field = BindableField(XamlTypeResolver.ElementType(element.Key), attribute.Name.LocalName);
+                    string binding = field == null ? null : BindingExpression(attribute.Value);
+                    if (binding != null)
+                    {
+                        Line(element.Value + ".SetBinding(" + field + ", " + binding + ");");
+                    }
+                }
+            }
+        }
+
+        // The accessible static XProperty field of the type or a base type, or null.
+        private string BindableField(string type, string property)
+        {
+            INamedTypeSymbol symbol = type == null || type.Contains("<") ? null : m_compilation.GetTypeByMetadataName(type.Replace("global::", ""));
+            for (; symbol != null; symbol = symbol.BaseType)
+            {
+                foreach (IFieldSymbol field in symbol.GetMembers(property + "Property").OfType<IFieldSymbol>())
+                {
+                    if (field.IsStatic && m_compilation.IsSymbolAccessibleWithin(field, m_compilation.Assembly))
+                    {
+                        return symbol.ToDisplayString(SymbolDisplayFormat.FullyQualifiedFormat) + "." + field.Name;
+                    }
+                }
+            }
+            return null;
+        }
+
+        // {Binding}, {Binding Path} or {Binding Path=Path}, with Mode at most (bindings here are one way); null for anything else.
+        private static string BindingExpression(string text)
+        {
+            text = text.Trim();
+            if (!text.StartsWith("{Binding", StringComparison.Ordinal) || !text.EndsWith("}", StringComparison.Ordinal)
+                || (text.Length > 9 && !char.IsWhiteSpace(text[8])))
+            {
+                return null;
+            }
+            string path = ".";
+            string[] parts = text.Substring(8, text.Length - 9).Split(',');
+            for (int i = 0; i < parts.Length; i++)
+            {
+                string[] pair = parts[i].Split('=');
+                string value = pair[pair.Length - 1].Trim();
+                if ((pair.Length == 1 && i == 0) || (pair.Length == 2 && pair[0].Trim() == "Path"))
+                {
+                    path = value.Length == 0 ? "." : value;
+                }
+                else if (pair.Length != 2 || pair[0].Trim() != "Mode")
+                {
+                    return null;
+                }
+            }
+            return path.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.')
+                ? "new global::Microsoft.Maui.Controls.Binding(" + Literal(path) + ")"
+                : null;
         }
 
         private static string Identifier(string name)

@@ -1,7 +1,8 @@
 // Stand-in for .NET MAUI's XAML compiler (the XAML source generator of Microsoft.Maui.Controls): for each .xaml
 // AdditionalFile whose root has x:Class it emits the partial class with its base type, a field per x:Name,
-// InitializeComponent() (creates the named elements, fills the root's Resources) and a reference to every element type.
-// No property values, bindings, events or layout.
+// InitializeComponent() (creates the named elements and the elements between them and the root, registers the names,
+// sets each one's Parent and applies their plain {Binding} attributes; fills the root's Resources) and a reference to
+// every element type. No other property values, no events or layout.
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
@@ -57,7 +58,7 @@ namespace XamlGenerator
                     continue;
                 }
 
-                var writer = new XamlClassWriter(file, byPath, projectDir, context.ReportDiagnostic);
+                var writer = new XamlClassWriter(file, byPath, projectDir, context.ReportDiagnostic, compilation);
                 string rootName = writer.RootName;
                 bool rootNameUsed = rootName != null && CodeBehindUses(compilation, file.ClassName, rootName, context.CancellationToken);
                 string source = writer.Write(rootNameUsed);

@@ -120,8 +120,8 @@ namespace Zalretor.Chauffeur.Constants
         Canceled,
         CarNotUsed,
         ConfirmCharges,
-        GiveBack,
-        MinsFromDrop,
+        GiveBack = Canceled, // the state bar's Give Back: the view model opens the give-back reasons for it
+        MinsFromDrop = 4,
         Moved,
         NoContact
     }

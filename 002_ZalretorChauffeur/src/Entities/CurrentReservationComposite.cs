@@ -49,7 +49,7 @@ namespace Zalretor.Chauffeur.Entities
         private DateTime m_pickupTime;
         private DateTime m_spotTime;
         private DateTime m_tripEndTimeUTC;
-        private ReservationState m_currentState;
+        private ReservationState m_currentState = ReservationState.Unavailable; // not started: the trip page offers its first step
         private DateTime? m_startedTime;
         private DateTime? m_onLocationTime;
         private DateTime? m_pOBTime;

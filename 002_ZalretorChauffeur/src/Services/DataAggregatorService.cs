@@ -137,7 +137,7 @@ namespace Zalretor.Chauffeur.Services
 			{
 				var now = DateTime.Now;
 				return Snapshot()
-					.Where(r => r.CurrentState == ReservationState.NotStarted && r.PickupTime <= now + JeopardyLeadTime
+					.Where(r => r.CurrentState == ReservationState.Unavailable && r.PickupTime <= now + JeopardyLeadTime
 						&& (r.TripEndTimeUTC > DateTime.MinValue ? r.TripEndTimeUTC > DateTime.UtcNow : r.PickupTime > now - JeopardyLeadTime))
 					.ToList();
 			}
@@ -398,7 +398,8 @@ namespace Zalretor.Chauffeur.Services
 						// a reservation is new until seen; a state the driver set offline outranks the API's
 						var row = stored.FirstOrDefault(r => r.ReservationID == summary.ReservationID && r.IsGreeterFlag == summary.IsGreeterFlag);
 						reservation = new CurrentReservationComposite(summary) { Viewed = row != null && !row.IsNew };
-						if (row != null && row.CurrentState > reservation.CurrentState && row.CurrentState != ReservationState.Unavailable)
+						if (row != null && row.CurrentState > ReservationState.NotStarted && row.CurrentState != ReservationState.Unavailable
+							&& (row.CurrentState > reservation.CurrentState || reservation.CurrentState == ReservationState.Unavailable))
 						{
 							reservation.CurrentState = row.CurrentState;
 						}

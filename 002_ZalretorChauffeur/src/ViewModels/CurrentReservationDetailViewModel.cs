@@ -943,7 +943,7 @@ namespace Zalretor.Chauffeur.ViewModels
                 return new Command((o) =>
                     {
                         InputIsVisible = false;
-                        m_input = o.ToString();
+                        m_input = o?.ToString() ?? string.Empty;
                         m_inputEvent.Set();
                     });
             }

@@ -1,10 +1,14 @@
 // Stand-in for Microsoft.Maui.Controls' BindableObject, BindableProperty, BindingMode, BindingBase, Binding,
-// IValueConverter, BindableObjectExtensions and Element: a BindableObject keeps one value per BindableProperty
-// and records the bindings set on it. There is no binding engine.
+// IValueConverter, BindableObjectExtensions, NameScopeExtensions and Element: a BindableObject keeps one value per
+// BindableProperty; its BindingContext is its parent element's unless set on itself, as in MAUI. A small binding engine:
+// each binding is applied one way from the BindingContext (a dotted path, the converter if given; a binding's Source is
+// not used), again when the context raises PropertyChanged for the path's first name. Element has its Parent and
+// FindByName over the name scope of its XAML.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace Microsoft.Maui.Controls
@@ -15,6 +19,7 @@ namespace Microsoft.Maui.Controls
         private readonly Dictionary<BindableProperty, object> m_values = new Dictionary<BindableProperty, object>();
         private readonly Dictionary<BindableProperty, BindingBase> m_bindings = new Dictionary<BindableProperty, BindingBase>();
         private object m_bindingContext;
+        private bool m_ownBindingContext;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -23,13 +28,42 @@ namespace Microsoft.Maui.Controls
             get { return m_bindingContext; }
             set
             {
-                if (ReferenceEquals(m_bindingContext, value))
-                {
-                    return;
-                }
-                m_bindingContext = value;
-                OnBindingContextChanged();
+                m_ownBindingContext = true;
+                ChangeBindingContext(value);
             }
+        }
+
+        // the parent's BindingContext, which a context set on the object itself outranks
+        internal void InheritBindingContext(object context)
+        {
+            if (!m_ownBindingContext)
+            {
+                ChangeBindingContext(context);
+            }
+        }
+
+        private void ChangeBindingContext(object value)
+        {
+            if (ReferenceEquals(m_bindingContext, value))
+            {
+                return;
+            }
+            if (m_bindingContext is INotifyPropertyChanged old)
+            {
+                old.PropertyChanged -= OnContextPropertyChanged;
+            }
+            m_bindingContext = value;
+            if (value is INotifyPropertyChanged source)
+            {
+                source.PropertyChanged += OnContextPropertyChanged;
+            }
+            OnContextPropertyChanged(value, new PropertyChangedEventArgs(null));
+            OnBindingContextChanged();
+            OnInheritedBindingContextChanged(value);
+        }
+
+        private protected virtual void OnInheritedBindingContextChanged(object context)
+        {
         }
 
         public object GetValue(BindableProperty property)
@@ -55,13 +89,52 @@ namespace Microsoft.Maui.Controls
             }
         }
 
-        // Recorded only: nothing carries values between the binding's source and the property.
         public void SetBinding(BindableProperty targetProperty, BindingBase binding)
         {
             lock (m_lock)
             {
                 m_bindings[targetProperty] = binding;
             }
+            Apply(targetProperty, (Binding)binding);
+        }
+
+        // the bindings whose path starts with the name the BindingContext changed (every binding when it gives none)
+        private void OnContextPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            KeyValuePair<BindableProperty, BindingBase>[] bindings;
+            lock (m_lock)
+            {
+                bindings = m_bindings.ToArray();
+            }
+            foreach (var pair in bindings)
+            {
+                var binding = (Binding)pair.Value;
+                if (string.IsNullOrEmpty(e.PropertyName) || (binding.Path ?? "").Split('.')[0] == e.PropertyName)
+                {
+                    Apply(pair.Key, binding);
+                }
+            }
+        }
+
+        private void Apply(BindableProperty property, Binding binding)
+        {
+            object value = m_bindingContext;
+            if (value == null)
+            {
+                return;
+            }
+            foreach (var name in (binding.Path ?? "").Split('.'))
+            {
+                if (name.Length > 0 && value != null)
+                {
+                    value = value.GetType().GetProperty(name)?.GetValue(value);
+                }
+            }
+            if (binding.Converter != null)
+            {
+                value = binding.Converter.Convert(value, property.ReturnType, binding.ConverterParameter, CultureInfo.CurrentUICulture);
+            }
+            SetValue(property, value ?? property.DefaultValue);
         }
 
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
@@ -76,25 +149,28 @@ namespace Microsoft.Maui.Controls
 
     public sealed class BindableProperty
     {
-        private BindableProperty(string propertyName, object defaultValue)
+        private BindableProperty(string propertyName, Type returnType, object defaultValue)
         {
             PropertyName = propertyName;
+            ReturnType = returnType;
             DefaultValue = defaultValue;
         }
 
         public string PropertyName { get; }
 
+        public Type ReturnType { get; }
+
         internal object DefaultValue { get; }
 
         // A value type's property without a default gets the type's default value, as in MAUI. The declaring type
-        // and binding mode matter only to a binding engine, which the stand-in has not.
+        // and default binding mode are not kept: every binding here is one way.
         public static BindableProperty Create(string propertyName, Type returnType, Type declaringType, object defaultValue = null, BindingMode defaultBindingMode = BindingMode.OneWay)
         {
             if (defaultValue == null && returnType.IsValueType && Nullable.GetUnderlyingType(returnType) == null)
             {
                 defaultValue = Activator.CreateInstance(returnType);
             }
-            return new BindableProperty(propertyName, defaultValue);
+            return new BindableProperty(propertyName, returnType, defaultValue);
         }
     }
 
@@ -149,11 +225,56 @@ namespace Microsoft.Maui.Controls
         }
     }
 
+    public static class NameScopeExtensions
+    {
+        public static T FindByName<T>(this Element element, string name)
+        {
+            return (T)element.FindByName(name);
+        }
+    }
+
     public abstract class Element : BindableObject
     {
         private readonly Dictionary<BindableProperty, string> m_dynamicResources = new Dictionary<BindableProperty, string>();
+        private readonly List<Element> m_children = new List<Element>();
+        private Element m_parent;
 
         public string StyleId { get; set; }
+
+        // Set by the XAML of the element's page or control; the element takes the parent's BindingContext.
+        public Element Parent
+        {
+            get { return m_parent; }
+            set
+            {
+                m_parent?.m_children.Remove(this);
+                m_parent = value;
+                value?.m_children.Add(this);
+                InheritBindingContext(value?.BindingContext);
+            }
+        }
+
+        // The element of that name in the name scope of the nearest XAML (this element's own, or an ancestor's).
+        public object FindByName(string name)
+        {
+            for (var element = this; element != null; element = element.Parent)
+            {
+                var scope = Internals.NameScope.GetNameScope(element);
+                if (scope != null)
+                {
+                    return scope.FindByName(name);
+                }
+            }
+            return null;
+        }
+
+        private protected override void OnInheritedBindingContextChanged(object context)
+        {
+            foreach (var child in m_children.ToArray())
+            {
+                child.InheritBindingContext(context);
+            }
+        }
 
         // Recorded only: no resource lookup through a tree of elements.
         public void SetDynamicResource(BindableProperty property, string key)

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Maui.Controls' views (Label, Image and ImageSource, ListView with its cells and
 // DataTemplate, ScrollView, ActivityIndicator, DatePicker, Editor, Picker, Entry, Switch, Button, BoxView,
-// IndicatorView, FormattedString, Span, ParameterAttribute): each keeps what is set on it; nothing is drawn.
+// IndicatorView, FormattedString, Span, ParameterAttribute): each keeps what is set on it; nothing is drawn. A button's
+// SendClicked does what a click does.
 using System;
 using System.IO;
 using Microsoft.Maui.Graphics;
@@ -130,6 +131,12 @@ namespace Microsoft.Maui.Controls
         public ListViewCachingStrategy CachingStrategy { get; }
 
         public event EventHandler<SelectedItemChangedEventArgs> ItemSelected;
+
+        public System.Collections.IEnumerable ItemsSource
+        {
+            get { return (System.Collections.IEnumerable)GetValue(ItemsSourceProperty); }
+            set { SetValue(ItemsSourceProperty, value); }
+        }
 
         // Setting a different item raises ItemSelected, as a selection does in MAUI.
         public object SelectedItem
@@ -294,8 +301,32 @@ namespace Microsoft.Maui.Controls
 
     public class Button : View
     {
+        public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(System.Windows.Input.ICommand), typeof(Button));
+        public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(Button));
+
         public Button()
         {
+        }
+
+        public System.Windows.Input.ICommand Command
+        {
+            get { return (System.Windows.Input.ICommand)GetValue(CommandProperty); }
+            set { SetValue(CommandProperty, value); }
+        }
+
+        public object CommandParameter
+        {
+            get { return GetValue(CommandParameterProperty); }
+            set { SetValue(CommandParameterProperty, value); }
+        }
+
+        // A click: runs the Command with the CommandParameter.
+        public void SendClicked()
+        {
+            if (Command != null && Command.CanExecute(CommandParameter))
+            {
+                Command.Execute(CommandParameter);
+            }
         }
     }
 

@@ -1,11 +1,13 @@
 // Stand-in for Microsoft.Maui.Controls.Internals' INameScope and NameScope: a name scope keeps the names
-// registered in it and is attached to an element as a bindable value.
+// registered in it, finds them again, and is attached to an element as a bindable value.
 using System.Collections.Generic;
 
 namespace Microsoft.Maui.Controls.Internals
 {
     public interface INameScope
     {
+        object FindByName(string name);
+
         void RegisterName(string name, object scopedElement);
     }
 
@@ -17,6 +19,14 @@ namespace Microsoft.Maui.Controls.Internals
 
         public NameScope()
         {
+        }
+
+        public object FindByName(string name)
+        {
+            lock (m_names)
+            {
+                return m_names.TryGetValue(name, out var element) ? element : null;
+            }
         }
 
         // A name already registered throws, as in MAUI.

@@ -3,6 +3,7 @@ using Android.Runtime;
 using B2CSignIn;
 using Microsoft.Identity.Client;
 using Microsoft.Identity.Client.Extensibility;
+using Microsoft.Maui.Controls;
 using Newtonsoft.Json.Linq;
 using OpenNETCF.IoC;
 using OpenNETCF.MVVM;
@@ -77,6 +78,33 @@ namespace Enterprise.Tests.Chauffeur
         }
 
         public static T Aggregator<T>(Func<DataAggregatorService, T> get) => get(RootWorkItem.Services.Get<DataAggregatorService>());
+
+        // an element is on screen when it and all its ancestors are visible
+        public static bool Shown(Element element)
+            => element == null || ((element as VisualElement)?.IsVisible != false && Shown(element.Parent));
+
+        // whether the app has shown an alert with this message
+        public static bool Alerted(string message)
+        {
+            lock (Page.Alerts)
+            {
+                return Page.Alerts.Any(a => a.Message == message);
+            }
+        }
+
+        // a finger on a view on screen and enabled: a button's click, else the view's tap recognizer
+        public static void Tap(View view)
+        {
+            Assert.True(view != null && Shown(view) && view.IsEnabled, "not on screen");
+            if (view is Button button)
+            {
+                button.SendClicked();
+                return;
+            }
+            var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+            Assert.True(tap != null, "nothing to tap");
+            tap.SendTapped(view);
+        }
 
         public static void WaitFor(Func<bool> condition, int seconds = 20)
         {

@@ -11,7 +11,7 @@ namespace Enterprise.Tests.Chauffeur.Foundation
         [Theory]
         [InlineData(ReservationState.OnLocation, 30)]
         [InlineData(ReservationState.PassengerDropped, 300)]
-        [InlineData(ReservationState.NotStarted, 120)]
+        [InlineData(ReservationState.Unavailable, 120)]
         public void IntervalFollowsTheTripState(ReservationState state, int seconds)
         {
             Assert.Equal(seconds, new ReportTimeService().GetInterval(new CurrentReservationComposite { CurrentState = state }));

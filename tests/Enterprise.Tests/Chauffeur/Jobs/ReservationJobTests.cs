@@ -5,7 +5,6 @@ using Android.StandIn;
 using Microsoft.Maui.Controls;
 using Newtonsoft.Json.Linq;
 using OpenNETCF.MVVM;
-using Zalretor.Chauffeur.Constants;
 using Zalretor.Chauffeur.Controls;
 using Zalretor.Chauffeur.Entities;
 using Zalretor.Chauffeur.ViewModels;
@@ -54,39 +53,11 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         }
 
         [Fact]
-        public void TripStatesActionsAndNotesReachTheServer()
-        {
-            ChauffeurApp.LogIn();
-            string id = NewTrip();
-            var detail = OpenTrip(id);
-
-            // the state buttons as CurrentReservationDetailView binds them
-            var states = new CurrentReservationStateContent { BindingContext = detail, StateHandler = detail.StateHandler };
-            states.OnStateChangeClick(new Label(), null);
-            ChauffeurApp.WaitFor(() => detail.InputIsVisible);
-            detail.OnAcceptInputClicked.Execute("at the door");
-            ChauffeurApp.WaitFor(() => Reached(id, "OnLocationTimeUTC"));
-
-            states.OnStateChangeClick(new Label(), null);
-            ChauffeurApp.WaitFor(() => Reached(id, "POBTimeUTC"));
-
-            states.OnStateChangeClick(new Label(), null);
-            ChauffeurApp.WaitFor(() => detail.InputIsVisible);
-            detail.OnAcceptInputClicked.Execute("two bags");
-            ChauffeurApp.WaitFor(() => Reached(id, "DroppedTimeUTC"));
-            Assert.Contains(ChauffeurApp.Driver["Activities"], a => (string)a["ReservationID"] == id && (string)a["Notes"] == "two bags");
-
-            detail.OnReservationActionClicked.Execute(ReservationAction.NoContact);
-            Assert.True(detail.ShowNoContactPopup);
-            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["Activities"].Any(a => (string)a["ReservationID"] == id && a["Action"]?.ToString() is "NoContact" or "6"));
-        }
-
-        [Fact]
         public void ContactingThePassengerCallsAMaskedNumber()
         {
             ChauffeurApp.LogIn();
             OwnTrips();
-            var detail = OpenTrip("1001");
+            var detail = (CurrentReservationDetailViewModel)OpenTrip("1001").BindingContext;
 
             detail.OnContactPassengerClicked.Execute(null);
             ChauffeurApp.WaitFor(() => detail.ShowContactCustomerPopup);
@@ -96,19 +67,59 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Contains(AndroidDevice.StartedActivities, i => i.Data?.ToString() == "tel:" + detail.MaskedPhoneInfo.ToMaskedNumber);
         }
 
+        // The trip page as the driver uses it: the state bar, the Change buttons and the panes CurrentReservationDetailView shows.
+
         [Fact]
-        public void ATripsDriverVehicleNameSignAndMapComeFromItsDetails()
+        public void NearItsSpotTimeATripOffersOnLocationAndItsStatesReachTheServer()
+        {
+            ChauffeurApp.LogIn();
+            string id = NewTrip("1001", SpotIn(10));
+            var page = OpenTrip(id);
+            var states = page.FindByName<CurrentReservationStateContent>("stateContent");
+
+            Assert.True(states.OnLocationEnabled);
+            ChauffeurApp.Tap(states.FindByName<Label>("stateOnLocation"));
+            AcceptInput(page);
+            ChauffeurApp.WaitFor(() => Reached(id, "OnLocationTimeUTC"));
+
+            ChauffeurApp.Tap(states.FindByName<Label>("actionNoContact"));
+            Assert.True(ChauffeurApp.Alerted("No contact with Passenger?"));
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["Activities"].Any(a => (string)a["ReservationID"] == id && a["Action"]?.ToString() is "NoContact" or "6"));
+
+            ChauffeurApp.Tap(states.FindByName<Label>("statePOB"));
+            ChauffeurApp.WaitFor(() => Reached(id, "POBTimeUTC"));
+        }
+
+        [Fact]
+        public void GiveBackOpensTheReasonsAndTheTripLeavesWithOne()
+        {
+            ChauffeurApp.LogIn();
+            string id = NewTrip(change: trip => trip["Details"]["IsGiveBack"] = true);
+            var page = OpenTrip(id);
+            var states = page.FindByName<CurrentReservationStateContent>("stateContent");
+
+            Assert.True((bool)states.GetValue(CurrentReservationStateContent.IsGiveBackEnabledProperty));
+            ChauffeurApp.Tap(states.FindByName<Label>("actionGiveBack"));
+            Pick(page.FindByName<PopupListContent>("giveBackReasons"), "Driver unavailable");
+
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["GivenBack"]?.Any(r => (string)r["ReservationID"] == id) == true);
+            Assert.Equal("Driver unavailable", (string)ChauffeurApp.Driver["GivenBack"].Last()["GiveBackReason"]);
+            Assert.Null(Trip(id));
+        }
+
+        [Fact]
+        public void AnOrdinaryTripsDriverAndVehicleAreChangedThroughItsChangeButtons()
         {
             ChauffeurApp.LogIn();
             string id = NewTrip("1001");
-            var detail = OpenTrip(id);
+            var page = OpenTrip(id);
+            var detail = (CurrentReservationDetailViewModel)page.BindingContext;
 
-            detail.OnEditDriver.Execute(null);
-            Assert.True(detail.DriverListIsVisible);
-            detail.OnAcceptDriver.Execute(detail.ItemList.Single(i => i.ItemName == "Sam Second"));
+            ChauffeurApp.Tap(page.FindByName<Button>("editDriver"));
+            Pick(page.FindByName<PopupListContent>("driverList"), "Sam Second");
             ChauffeurApp.WaitFor(() => (string)Trip(id)["ascDriverID"] == "502");
 
-            detail.OnEditVendorVehicle.Execute(null);
+            ChauffeurApp.Tap(page.FindByName<Button>("editVehicle"));
             var plate = NavigationService.GetViewModel<VehiclePlateViewModel>();
             Assert.Same(detail.Composite, plate.Composite);
             plate.SelectedVehicle = plate.FilteredUserVendorVehicleList.Single(v => v.PlateNumber == "ZT-1001");
@@ -130,19 +141,33 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         }
 
         [Fact]
-        public void AnFboPickupIsCheckedInThroughTheFboPage()
+        public void NotesLeftUntypedGoOnEmptyAndTheTripIsDropped()
         {
             ChauffeurApp.LogIn();
-            string id = NewTrip("1002", trip => trip["Details"]["Stops"][0]["LocationType"] = "FBO");
-            var detail = OpenTrip(id);
+            string id = NewTrip("1001", trip => { trip["OnLocationTimeUTC"] = DateTime.UtcNow.AddMinutes(-20); trip["POBTimeUTC"] = DateTime.UtcNow.AddMinutes(-10); });
+            var page = OpenTrip(id);
+
+            ChauffeurApp.Tap(page.FindByName<CurrentReservationStateContent>("stateContent").FindByName<Label>("stateDropped"));
+            AcceptInput(page);
+
+            ChauffeurApp.WaitFor(() => Reached(id, "DroppedTimeUTC"));
+            Assert.False(ChauffeurApp.Shown(page.FindByName<Entry>("inputText")));
+        }
+
+        [Fact]
+        public void AnFboPickupIsCheckedInAtAnFboFoundByItsAirportCode()
+        {
+            ChauffeurApp.LogIn();
+            string id = NewTrip("1001", trip => { SpotIn(10)(trip); trip["Details"]["Stops"][0]["LocationType"] = "FBO"; });
+            var page = OpenTrip(id);
             var fbo = NavigationService.GetViewModel<FBOViewModel>();
 
-            new CurrentReservationStateContent { BindingContext = detail, StateHandler = detail.StateHandler }.OnStateChangeClick(new Label(), null);
+            ChauffeurApp.Tap(page.FindByName<CurrentReservationStateContent>("stateContent").FindByName<Label>("stateOnLocation"));
             ChauffeurApp.WaitFor(() => NavigationService.CurrentView is FBOView);
             fbo.OnAcceptAirportSearchClicked.Execute("jfk");
             ChauffeurApp.WaitFor(() => fbo.FBOLocations?.Length > 0);
             fbo.FBOClicked.Execute(null);
-            fbo.OnAcceptFBOClicked.Execute(fbo.ItemList.Single(i => i.ItemName == "Sheltair JFK"));
+            fbo.OnAcceptFBOClicked.Execute(fbo.ItemList.Single(i => i.ItemName == "Atlantic Aviation"));
             fbo.TailNumber = "N123AB";
             fbo.FBOPerson = "Front desk";
             fbo.OnLocationNotes = "hangar";
@@ -155,28 +180,12 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             fbo.OnOKClicked.Execute(null);
 
             ChauffeurApp.WaitFor(() => Reached(id, "OnLocationTimeUTC"));
-            Assert.Contains(ChauffeurApp.Driver["Activities"], a => (string)a["ReservationID"] == id && (string)a["AddressBookID"] == "9001"
+            Assert.Contains(ChauffeurApp.Driver["Activities"], a => (string)a["ReservationID"] == id && (string)a["AddressBookID"] == "9002"
                 && ((string)a["StateData"]).Contains("Tail#: N123AB"));
         }
 
-        [Fact]
-        public void AGivenBackTripLeavesWithItsReason()
-        {
-            ChauffeurApp.LogIn();
-            string id = NewTrip();
-            var detail = OpenTrip(id);
-
-            detail.OnReservationActionClicked.Execute(ReservationAction.Canceled);
-            ChauffeurApp.WaitFor(() => detail.GiveBackReasonListIsVisible);
-            detail.OnAcceptGiveBackClicked.Execute(detail.ItemList.Single(i => i.ItemName == "Driver unavailable"));
-
-            ChauffeurApp.WaitFor(() => ChauffeurApp.Driver["GivenBack"]?.Any(r => (string)r["ReservationID"] == id) == true);
-            Assert.Equal("Driver unavailable", (string)ChauffeurApp.Driver["GivenBack"].Last()["GiveBackReason"]);
-            Assert.Null(Trip(id));
-        }
-
-        // the trip's details as the driver opens them from the list of current reservations
-        private static CurrentReservationDetailViewModel OpenTrip(string id)
+        // the trip page the driver opens from the list of current reservations
+        private static CurrentReservationDetailView OpenTrip(string id)
         {
             var list = NavigationService.GetViewModel<CurrentReservationsViewModel>();
             var detail = NavigationService.GetViewModel<CurrentReservationDetailViewModel>();
@@ -185,8 +194,31 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Equal(id, detail.Composite.ReservationID);
             detail.View.SendAppearing();
             ChauffeurApp.WaitFor(() => detail.Composite.PickupStop?.Description != null && !detail.IsRefreshing);
-            return detail;
+            return Assert.IsType<CurrentReservationDetailView>(NavigationService.CurrentView);
         }
+
+        // OK on the location or notes pane, with nothing typed
+        private static void AcceptInput(CurrentReservationDetailView page)
+        {
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Shown(page.FindByName<Entry>("inputText")));
+            ChauffeurApp.Tap(page.FindByName<Button>("acceptInput"));
+        }
+
+        // a tap on a row of a pick list once it shows
+        private static void Pick(PopupListContent list, string item)
+        {
+            ChauffeurApp.WaitFor(() => ChauffeurApp.Shown(list));
+            var rows = list.Children.OfType<ListView>().Single();
+            rows.SelectedItem = rows.ItemsSource.Cast<ItemList>().Single(i => i.ItemName == item);
+        }
+
+        // a spot time (and pickup) minutes from now
+        private static Action<JObject> SpotIn(int minutes) => trip =>
+        {
+            trip["SpotDateTime"] = DateTime.Now.AddMinutes(minutes).ToString("s");
+            trip["SpotTimeUTC"] = DateTime.UtcNow.AddMinutes(minutes).ToString("s") + "Z";
+            trip["PickupDateTime"] = DateTime.Now.AddMinutes(minutes + 15).ToString("s");
+        };
 
         private static JToken Trip(string id) => ChauffeurApp.Driver["CurrentReservations"].FirstOrDefault(r => (string)r["ReservationID"] == id);
 
