@@ -243,7 +243,8 @@ namespace XamlGenerator
         }
 
         // {Binding}, {Binding Path} or {Binding Path=Path}, with Mode at most (bindings here are one way); null for anything else.
-        private static string BindingExpression(string text)
+        // A plain {Binding Path} (Mode aside), or one whose Source is an {x:Reference} to a named element.
+        private string BindingExpression(string text)
         {
             text = text.Trim();
             if (!text.StartsWith("{Binding", StringComparison.Ordinal) || !text.EndsWith("}", StringComparison.Ordinal)
@@ -252,6 +253,7 @@ namespace XamlGenerator
                 return null;
             }
             string path = ".";
+            string source = null;
             string[] parts = text.Substring(8, text.Length - 9).Split(',');
             for (int i = 0; i < parts.Length; i++)
             {
@@ -261,13 +263,21 @@ namespace XamlGenerator
                 {
                     path = value.Length == 0 ? "." : value;
                 }
+                else if (pair.Length == 2 && pair[0].Trim() == "Source" && value.StartsWith("{x:Reference ", StringComparison.Ordinal) && value.EndsWith("}", StringComparison.Ordinal))
+                {
+                    source = Identifier(value.Substring(13, value.Length - 14));
+                    if (source == null || (source != RootName && !m_fields.Any(f => f.Key == source)))
+                    {
+                        return null;
+                    }
+                }
                 else if (pair.Length != 2 || pair[0].Trim() != "Mode")
                 {
                     return null;
                 }
             }
             return path.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.')
-                ? "new global::Microsoft.Maui.Controls.Binding(" + Literal(path) + ")"
+                ? "new global::Microsoft.Maui.Controls.Binding(" + Literal(path) + (source == null ? "" : ", source: " + source) + ")"
                 : null;
         }
 

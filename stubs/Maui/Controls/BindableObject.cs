@@ -1,8 +1,8 @@
 // Stand-in for Microsoft.Maui.Controls' BindableObject, BindableProperty, BindingMode, BindingBase, Binding,
 // IValueConverter, BindableObjectExtensions, NameScopeExtensions and Element: a BindableObject keeps one value per
 // BindableProperty; its BindingContext is its parent element's unless set on itself, as in MAUI. A small binding engine:
-// each binding is applied one way from the BindingContext (a dotted path, the converter if given; a binding's Source is
-// not used), again when the context raises PropertyChanged for the path's first name. Element has its Parent and
+// each binding is applied one way from the BindingContext, or from its Source when it has one (a dotted path, the
+// converter if given), again when that object raises PropertyChanged for the path's first name. Element has its Parent and
 // FindByName over the name scope of its XAML.
 using System;
 using System.Collections.Generic;
@@ -95,7 +95,17 @@ namespace Microsoft.Maui.Controls
             {
                 m_bindings[targetProperty] = binding;
             }
+            // a binding with its own Source follows that object rather than the BindingContext
+            if (((Binding)binding).Source is INotifyPropertyChanged source)
+            {
+                source.PropertyChanged += (s, e) => { if (Follows((Binding)binding, e)) { Apply(targetProperty, (Binding)binding); } };
+            }
             Apply(targetProperty, (Binding)binding);
+        }
+
+        private static bool Follows(Binding binding, PropertyChangedEventArgs e)
+        {
+            return string.IsNullOrEmpty(e.PropertyName) || (binding.Path ?? "").Split('.')[0] == e.PropertyName;
         }
 
         // the bindings whose path starts with the name the BindingContext changed (every binding when it gives none)
@@ -109,7 +119,7 @@ namespace Microsoft.Maui.Controls
             foreach (var pair in bindings)
             {
                 var binding = (Binding)pair.Value;
-                if (string.IsNullOrEmpty(e.PropertyName) || (binding.Path ?? "").Split('.')[0] == e.PropertyName)
+                if (binding.Source == null && Follows(binding, e))
                 {
                     Apply(pair.Key, binding);
                 }
@@ -118,7 +128,7 @@ namespace Microsoft.Maui.Controls
 
         private void Apply(BindableProperty property, Binding binding)
         {
-            object value = m_bindingContext;
+            object value = binding.Source ?? m_bindingContext;
             if (value == null)
             {
                 return;

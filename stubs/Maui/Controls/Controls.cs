@@ -287,8 +287,17 @@ namespace Microsoft.Maui.Controls
 
     public class Entry : View
     {
+        public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(Entry));
+
         public Entry()
         {
+        }
+
+        // what the user typed
+        public string Text
+        {
+            get { return (string)GetValue(TextProperty); }
+            set { SetValue(TextProperty, value); }
         }
     }
 

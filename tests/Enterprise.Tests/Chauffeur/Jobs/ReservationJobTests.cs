@@ -79,8 +79,9 @@ namespace Enterprise.Tests.Chauffeur.Jobs
 
             Assert.True(states.OnLocationEnabled);
             ChauffeurApp.Tap(states.FindByName<Label>("stateOnLocation"));
-            AcceptInput(page);
+            AcceptInput(page, "at the door");
             ChauffeurApp.WaitFor(() => Reached(id, "OnLocationTimeUTC"));
+            Assert.Contains(ChauffeurApp.Driver["Activities"], a => (string)a["ReservationID"] == id && (string)a["StateData"] == "at the door");
 
             ChauffeurApp.Tap(states.FindByName<Label>("actionNoContact"));
             Assert.True(ChauffeurApp.Alerted("No contact with Passenger?"));
@@ -196,10 +197,11 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             return Assert.IsType<CurrentReservationDetailView>(NavigationService.CurrentView);
         }
 
-        // OK on the location or notes pane, with nothing typed
-        private static void AcceptInput(CurrentReservationDetailView page)
+        // OK on the location or notes pane, with what the driver typed (nothing when null)
+        private static void AcceptInput(CurrentReservationDetailView page, string typed = null)
         {
             ChauffeurApp.WaitFor(() => ChauffeurApp.Shown(page.FindByName<Entry>("inputText")));
+            page.FindByName<Entry>("inputText").Text = typed;
             ChauffeurApp.Tap(page.FindByName<Button>("acceptInput"));
         }
 
