@@ -91,16 +91,17 @@ namespace Microsoft.Maui.Controls
 
         public void SetBinding(BindableProperty targetProperty, BindingBase binding)
         {
+            var plain = (Binding)binding;
             lock (m_lock)
             {
                 m_bindings[targetProperty] = binding;
             }
             // a binding with its own Source follows that object rather than the BindingContext
-            if (((Binding)binding).Source is INotifyPropertyChanged source)
+            if (plain.Source is INotifyPropertyChanged source)
             {
-                source.PropertyChanged += (s, e) => { if (Follows((Binding)binding, e)) { Apply(targetProperty, (Binding)binding); } };
+                source.PropertyChanged += (s, e) => { if (Follows(plain, e)) { Apply(targetProperty, plain); } };
             }
-            Apply(targetProperty, (Binding)binding);
+            Apply(targetProperty, plain);
         }
 
         private static bool Follows(Binding binding, PropertyChangedEventArgs e)

@@ -130,10 +130,10 @@ namespace Microsoft.Maui.Controls
             root.Navigation = navigation;
         }
 
-        // The page on top: the last modal page, else the last page of the stack.
+        // The page on top of its navigation.
         internal override IEnumerable<Page> ShownPages()
         {
-            return new[] { Navigation.ModalStack.LastOrDefault() ?? Navigation.NavigationStack.Last() };
+            return new[] { ((PageNavigation)Navigation).Top() };
         }
 
         public static void SetHasNavigationBar(BindableObject page, bool value)
@@ -214,15 +214,7 @@ namespace Microsoft.Maui.Controls
 
         public Task PushAsync(Page page, bool animated)
         {
-            Page covered;
-            lock (m_lock)
-            {
-                covered = Top();
-                m_stack.Add(page);
-            }
-            page.Navigation = this;
-            Switch(covered, page);
-            return Task.CompletedTask;
+            return Push(m_stack, page);
         }
 
         public Task<Page> PopAsync()
@@ -232,15 +224,7 @@ namespace Microsoft.Maui.Controls
 
         public Task<Page> PopAsync(bool animated)
         {
-            Page popped;
-            Page shown;
-            lock (m_lock)
-            {
-                popped = RemoveLast(m_stack, 1);
-                shown = Top();
-            }
-            Switch(popped, shown);
-            return Task.FromResult(popped);
+            return Pop(m_stack, 1);
         }
 
         public Task PopToRootAsync()
@@ -270,15 +254,7 @@ namespace Microsoft.Maui.Controls
 
         public Task PushModalAsync(Page page, bool animated)
         {
-            Page covered;
-            lock (m_lock)
-            {
-                covered = Top();
-                m_modalStack.Add(page);
-            }
-            page.Navigation = this;
-            Switch(covered, page);
-            return Task.CompletedTask;
+            return Push(m_modalStack, page);
         }
 
         public Task<Page> PopModalAsync()
@@ -288,21 +264,44 @@ namespace Microsoft.Maui.Controls
 
         public Task<Page> PopModalAsync(bool animated)
         {
+            return Pop(m_modalStack, 0);
+        }
+
+        // The page on top: the last modal page, else the last page of the stack.
+        internal Page Top()
+        {
+            lock (m_lock)
+            {
+                return m_modalStack.Count > 0 ? m_modalStack[m_modalStack.Count - 1] : m_stack[m_stack.Count - 1];
+            }
+        }
+
+        // Puts the page on top of the stack or the modal stack; the page it covers disappears.
+        private Task Push(List<Page> pages, Page page)
+        {
+            Page covered;
+            lock (m_lock)
+            {
+                covered = Top();
+                pages.Add(page);
+            }
+            page.Navigation = this;
+            Switch(covered, page);
+            return Task.CompletedTask;
+        }
+
+        // Takes the last page off the stack or the modal stack (keeping keep pages); the page now on top appears.
+        private Task<Page> Pop(List<Page> pages, int keep)
+        {
             Page popped;
             Page shown;
             lock (m_lock)
             {
-                popped = RemoveLast(m_modalStack, 0);
+                popped = RemoveLast(pages, keep);
                 shown = Top();
             }
             Switch(popped, shown);
             return Task.FromResult(popped);
-        }
-
-        // The page on top: the last modal page, else the last page of the stack.
-        private Page Top()
-        {
-            return m_modalStack.Count > 0 ? m_modalStack[m_modalStack.Count - 1] : m_stack[m_stack.Count - 1];
         }
 
         // The page that leaves disappears and the one now on top appears, while this navigation is on screen.

@@ -86,7 +86,7 @@ namespace Enterprise.Tests.Chauffeur
         public static void OpenFromHome(string action)
         {
             var home = NavigationService.GetViewModel<HomePageViewModel>();
-            home.ActionOptionSelected.Execute(home.Actions.First(a => a.Name == action));
+            home.ActionOptionSelected.Execute(home.Actions.Single(a => a.Name == action));
         }
 
         public static T Aggregator<T>(Func<DataAggregatorService, T> get) => get(RootWorkItem.Services.Get<DataAggregatorService>());

@@ -55,8 +55,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             ChauffeurApp.LogIn();
             // a vehicle just added (the app's own vehicle list then holds what the driver last chose from)
             VehicleJobTests.AddVehicle();
-            var home = NavigationService.GetViewModel<HomePageViewModel>();
-            home.ActionOptionSelected.Execute(home.Actions.Single(a => a.Name == "Upload Documents"));
+            ChauffeurApp.OpenFromHome("Upload Documents");
             var upload = NavigationService.GetViewModel<UploadDocumentsViewModel>();
             upload.OnCategoryClicked.Execute(null);
             ChauffeurApp.WaitFor(() => upload.ListIsVisible);

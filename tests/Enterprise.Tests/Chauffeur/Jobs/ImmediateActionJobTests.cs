@@ -46,9 +46,8 @@ namespace Enterprise.Tests.Chauffeur.Jobs
         {
             ChauffeurApp.LogIn();
             string id = AddActionWithSurvey();
-            var home = NavigationService.GetViewModel<HomePageViewModel>();
             int pages = NavigationService.Navigation.NavigationStack.Count;
-            home.ActionOptionSelected.Execute(home.Actions.Single(a => a.Name == "Immediate Actions"));
+            ChauffeurApp.OpenFromHome("Immediate Actions");
             var details = AnswerSurvey(id);
 
             details.DriverClicked.Execute(null);
