@@ -212,7 +212,7 @@ namespace JALLALIN.RezLink.BusinessEntities
         }
 
         DateTime _expirationDate;
-        [XmlAttribute]
+        [XmlElement]
         [DataMember]
         public DateTime? ExpirationDate
         {

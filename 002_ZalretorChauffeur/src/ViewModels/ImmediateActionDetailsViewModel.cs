@@ -51,6 +51,7 @@ namespace Zalretor.Chauffeur.ViewModels
         private bool m_vendorVehicleListIsVisible;
         private List<ItemList> m_items;
         private IAPIService apiService;
+        private bool m_attemptedSurveyUpload;
         #endregion
 
         #region Public Methods
@@ -236,6 +237,7 @@ namespace Zalretor.Chauffeur.ViewModels
                 RaisePropertyChanged(nameof(Details));
                 this.RaisePropertyChanged(() => this.HighlightStops);
                 this.SurveyResponses?.Clear();
+                m_attemptedSurveyUpload = false;
             }
         }
 
@@ -402,11 +404,10 @@ namespace Zalretor.Chauffeur.ViewModels
             this.StopVehicleChangedListener();
 
             var shouldConfirmSelectedAction = SurveyResponses?.Count > 0 == false;
-            var attemptedSurveyUpload = false;
             if (!shouldConfirmSelectedAction)
             {
                 shouldConfirmSelectedAction = await UploadSurveyResults();
-                attemptedSurveyUpload = true;
+                m_attemptedSurveyUpload = true;
             }
 
             if (shouldConfirmSelectedAction)
@@ -471,7 +472,7 @@ namespace Zalretor.Chauffeur.ViewModels
 
                     await m_aggregator.ImmediateActions.Update(false);
                     NavigationService.NavigateBack(false);
-                    if (attemptedSurveyUpload)
+                    if (m_attemptedSurveyUpload)
                         NavigationService.NavigateBack(false);
                 }
                 else

@@ -36,6 +36,9 @@ namespace Enterprise.Tests.BusinessEntities
             Assert.Equal(stamp, ReadXml<AppTripRequest>(trip).StateTimeStamp);
             Assert.Equal(CustomerType.Pilot, ReadXml<OnlineUserRegistrationRequest>(user).CustomerType);
             Assert.Null(ReadXml<AppTripRequest>(new AppTripRequest().ToXmlString()).StateTimeStamp);
+            DocumentUploadRequest none = new DocumentUploadRequest();
+            Assert.Equal(stamp, ReadXml<DocumentUploadRequest>(XmlSerializerDeserializer.GetSerializedXmlString(new DocumentUploadRequest { ExpirationDate = stamp }).ToString()).ExpirationDate);
+            Assert.Equal(none.ExpirationDate, ReadXml<DocumentUploadRequest>(XmlSerializerDeserializer.GetSerializedXmlString(none).ToString()).ExpirationDate);
         }
 
         [Fact]

@@ -76,6 +76,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.Equal("D2", (string)ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == id)["Details"]["VehicleDeviceID"]);
         }
 
+        // a vehicle picked after a first Confirm, which sent the survey, is confirmed from the same page
         [Fact]
         public void AGreeterActionNeedsItsVehicleBeforeItIsConfirmed()
         {
@@ -83,9 +84,10 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             string id = (DateTime.UtcNow.Ticks % 100000000).ToString();
             lock (ChauffeurApp.Data)
             {
+                AddSurvey(id, "Greeter and vehicle " + id);
                 ((JArray)ChauffeurApp.Driver["ImmediateActions"]).Add(new JObject
                 {
-                    ["Action"] = 3, ["ActionType"] = "Greeter and vehicle", ["ReservationID"] = id, ["ReservationNumber"] = "R-" + id,
+                    ["Action"] = 3, ["ActionType"] = "Greeter and vehicle " + id, ["ReservationID"] = id, ["ReservationNumber"] = "R-" + id,
                     ["PickupDateTime"] = "2030-06-06T09:00:00", ["PassengerName"] = "Gus Grant", ["PriceLevelID"] = "1",
                     ["Details"] = new JObject
                     {
@@ -98,10 +100,11 @@ namespace Enterprise.Tests.Chauffeur.Jobs
                     }
                 });
             }
+            ChauffeurApp.Aggregator(a => a.SurveyData.Update(true)).Wait();
             ChauffeurApp.Aggregator(a => a.ImmediateActions.Update(true)).Wait();
-            var details = NavigationService.GetViewModel<ImmediateActionDetailsViewModel>();
-            SelectAction(id);
-            ChauffeurApp.WaitFor(() => details.Details?.ReservationSecureID == "S-" + id && NavigationService.CurrentView is ImmediateActionDetailsView);
+            int pages = NavigationService.Navigation.NavigationStack.Count;
+            ChauffeurApp.OpenFromHome("Immediate Actions");
+            var details = AnswerSurvey(id);
 
             details.GreeterContactClicked.Execute(null);
             details.OnAcceptGreeterContactClicked.Execute(details.ItemList.Single());
@@ -124,6 +127,10 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             var trip = ChauffeurApp.Driver["CurrentReservations"].First(r => (string)r["ReservationID"] == id);
             Assert.Equal("503", (string)trip["GreeterAccountID"]);
             Assert.Equal("ZT-1001", (string)trip["Details"]["VehicleLicensePlate"]);
+            ChauffeurApp.WaitFor(() => !details.IsBusy);
+            Assert.IsType<ImmediateActionsView>(NavigationService.CurrentView);
+            Assert.Equal(pages + 1, NavigationService.Navigation.NavigationStack.Count);
+            Assert.Single(ChauffeurApp.Driver["SurveyResponses"], r => (string)r["ReservationSecureID"] == "S-" + id);
         }
 
         // the driver refreshes the list of immediate actions and taps the action
@@ -153,12 +160,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             string type = "Driver check " + id;
             lock (ChauffeurApp.Data)
             {
-                ((JArray)ChauffeurApp.Data["Surveys"]).Add(new JObject
-                {
-                    ["SurveyID"] = 100, ["SurveyType"] = "Checklist", ["SurveyTitle"] = "Pickup check " + id,
-                    ["SurveyActionTypeCollection"] = new JArray { new JObject { ["SurveyID"] = 100, ["ActionType"] = type } },
-                    ["SurveyQuestionCollection"] = new JArray { new JObject { ["SurveyID"] = 100, ["QuestionID"] = 1000, ["Question"] = "Name board ready?" } }
-                });
+                AddSurvey(id, type);
                 ((JArray)ChauffeurApp.Driver["ImmediateActions"]).Add(new JObject
                 {
                     ["Action"] = 2, ["ActionType"] = type, ["ReservationID"] = id, ["ReservationNumber"] = "R-" + id,
@@ -175,6 +177,17 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             ChauffeurApp.Aggregator(a => a.SurveyData.Update(true)).Wait();
             ChauffeurApp.Aggregator(a => a.ImmediateActions.Update(true)).Wait();
             return id;
+        }
+
+        // a one-question survey for the action type
+        private static void AddSurvey(string id, string type)
+        {
+            ((JArray)ChauffeurApp.Data["Surveys"]).Add(new JObject
+            {
+                ["SurveyID"] = 100, ["SurveyType"] = "Checklist", ["SurveyTitle"] = "Pickup check " + id,
+                ["SurveyActionTypeCollection"] = new JArray { new JObject { ["SurveyID"] = 100, ["ActionType"] = type } },
+                ["SurveyQuestionCollection"] = new JArray { new JObject { ["SurveyID"] = 100, ["QuestionID"] = 1000, ["Question"] = "Name board ready?" } }
+            });
         }
     }
 }
