@@ -37,15 +37,15 @@ namespace Enterprise.Tests.BusinessEntities
             Assert.Equal(CustomerType.Pilot, ReadXml<OnlineUserRegistrationRequest>(user).CustomerType);
             Assert.Null(ReadXml<AppTripRequest>(new AppTripRequest().ToXmlString()).StateTimeStamp);
             DocumentUploadRequest none = new DocumentUploadRequest();
-            Assert.Equal(stamp, ReadXml<DocumentUploadRequest>(XmlSerializerDeserializer.GetSerializedXmlString(new DocumentUploadRequest { ExpirationDate = stamp }).ToString()).ExpirationDate);
-            Assert.Equal(none.ExpirationDate, ReadXml<DocumentUploadRequest>(XmlSerializerDeserializer.GetSerializedXmlString(none).ToString()).ExpirationDate);
+            Assert.Equal(stamp, ReadXmlBack(new DocumentUploadRequest { ExpirationDate = stamp }).ExpirationDate);
+            Assert.Equal(none.ExpirationDate, ReadXmlBack(none).ExpirationDate);
         }
 
         [Fact]
         public void NewVendorAndCustomerCreateAndUpdateAddressAsDeclared()
         {
-            VendorInfo vendor = ReadXml<VendorInfo>(XmlSerializerDeserializer.GetSerializedXmlString(new VendorInfo()).ToString());
-            CustomerInfo customer = ReadXml<CustomerInfo>(XmlSerializerDeserializer.GetSerializedXmlString(new CustomerInfo()).ToString());
+            VendorInfo vendor = ReadXmlBack(new VendorInfo());
+            CustomerInfo customer = ReadXmlBack(new CustomerInfo());
 
             Assert.Equal(new short[] { 1, 1, 1, 1 }, new[] { vendor.CreateAddress, vendor.UpdateIfExists, customer.CreateAddress, customer.UpdateIfExists });
         }
@@ -63,6 +63,11 @@ namespace Enterprise.Tests.BusinessEntities
         private static T ReadXml<T>(string xml)
         {
             return (T)XmlSerializerDeserializer.GetDeserializedObject(typeof(T), xml);
+        }
+
+        private static T ReadXmlBack<T>(T value)
+        {
+            return ReadXml<T>(XmlSerializerDeserializer.GetSerializedXmlString(value).ToString());
         }
 
         private static T ReadDataContract<T>(T value)
