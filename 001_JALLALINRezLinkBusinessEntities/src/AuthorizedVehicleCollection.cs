@@ -12,7 +12,7 @@ namespace JALLALIN.RezLink.BusinessEntities
     /// </summary>
     [CollectionDataContract]
     [XmlRoot(ElementName="AuthorizedVehicleCollection")]
-    public class AuthorizedVehicleCollection : Collection<Vehicle>
+    public class AuthorizedVehicleCollection : Collection<AuthorizedVehicle>
     {
         #region To string
         /// <summary>
