@@ -85,7 +85,7 @@ namespace JALLALIN.RezLink.BusinessEntities.DTO
         [DataMember]
         public bool? ForceChangePasswordNextSignIn
         {
-            get { return this.GetValue<bool>(); }
+            get { return this.GetValue<bool?>(); }
             set { this.SetValue<bool?>(value); }
         }
         [DataMember]
@@ -97,13 +97,13 @@ namespace JALLALIN.RezLink.BusinessEntities.DTO
         [DataMember]
         public bool? SendRegistrationEmail
         {
-            get { return this.GetValue<bool>(); }
+            get { return this.GetValue<bool?>(); }
             set { this.SetValue<bool?>(value); }
         }
         [DataMember]
         public bool? IsVendor
         {
-            get { return this.GetValue<bool>(); }
+            get { return this.GetValue<bool?>(); }
             set { this.SetValue<bool?>(value); }
         }
     }
