@@ -211,7 +211,7 @@ namespace JALLALIN.RezLink.BusinessEntities
             }
         }
 
-        DateTime _expirationDate;
+        DateTime? _expirationDate;
         [XmlElement]
         [DataMember]
         public DateTime? ExpirationDate
@@ -223,7 +223,7 @@ namespace JALLALIN.RezLink.BusinessEntities
             {
                 if(_expirationDate != value)
                 {
-                    _expirationDate = value.GetValueOrDefault();
+                    _expirationDate = value;
                     OnPropertyChanged(nameof(ExpirationDate));
                 }
             }

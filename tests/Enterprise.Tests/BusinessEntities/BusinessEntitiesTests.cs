@@ -36,9 +36,8 @@ namespace Enterprise.Tests.BusinessEntities
             Assert.Equal(stamp, ReadXml<AppTripRequest>(trip).StateTimeStamp);
             Assert.Equal(CustomerType.Pilot, ReadXml<OnlineUserRegistrationRequest>(user).CustomerType);
             Assert.Null(ReadXml<AppTripRequest>(new AppTripRequest().ToXmlString()).StateTimeStamp);
-            DocumentUploadRequest none = new DocumentUploadRequest();
             Assert.Equal(stamp, ReadXmlBack(new DocumentUploadRequest { ExpirationDate = stamp }).ExpirationDate);
-            Assert.Equal(none.ExpirationDate, ReadXmlBack(none).ExpirationDate);
+            Assert.Null(ReadXmlBack(new DocumentUploadRequest { ExpirationDate = null }).ExpirationDate);
         }
 
         [Fact]
