@@ -59,6 +59,7 @@ namespace JALLALIN.RezLink.BusinessEntities
         [XmlAttribute(AttributeName = "DriverId")]
 		public string DriverId { get; set; }
 
+        [DataMember]
         [XmlAttribute(AttributeName = "DriverName")] 
 		public string Name { get; set; }
 
