@@ -433,7 +433,7 @@ namespace JALLALIN.RezLink.BusinessEntities.VendorIntegrationBusinessEntities
     {
           public MyBizReservation this[string actionType]
         {
-            get { return this.Where(res => res.ActionType.ToLower() == actionType.ToLower()).SingleOrDefault(); }
+            get { return this.Where(res => string.Equals(res.ActionType, actionType, StringComparison.CurrentCultureIgnoreCase)).SingleOrDefault(); }
             private set { }
         }
     }
