@@ -18,6 +18,7 @@ namespace Zalretor.Chauffeur.Controls
             InitializeComponent();
             var mapRecognizer = new TapGestureRecognizer();
             mapRecognizer.Tapped += MapRecognizer_Tapped;
+            GestureRecognizers.Add(mapRecognizer);
         }
 
         private void MapRecognizer_Tapped(object? sender, EventArgs e)

@@ -129,7 +129,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
 
             // without a navigation app the stop is shown on the app's map
             AndroidDevice.InstalledActivities.Remove(Intent.ActionView);
-            detail.OnStopMapClicked.Execute(detail.Stops.Last());
+            ChauffeurApp.Tap(page.FindByName<VerticalStackLayout>("stops").Children.Last());
             Assert.True(NavigationService.CurrentView is ReservationMapView);
             Assert.Same(detail.Composite, NavigationService.GetViewModel<ReservationMapViewModel>().SelectedReservation);
 
