@@ -55,6 +55,7 @@ namespace Zalretor.Chauffeur.Controls
 
 		protected override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
 		{
+			base.OnPropertyChanged(propertyName);
 			MainThread.BeginInvokeOnMainThread(() =>
 			{
 				if (propertyName == CurrentViewProperty.PropertyName)
