@@ -263,6 +263,7 @@ namespace Zalretor.Chauffeur.LocalData
                 catch (Exception ex)
                 {
                     LogService?.Application?.Error("LocalDataStore.Initialize", "LocalDataStore.Initialize(): " + ex.ToString());
+                    m_initComplete.TrySetResult(false);
                 }
                 
             });
@@ -344,17 +345,18 @@ namespace Zalretor.Chauffeur.LocalData
             await m_connection.ExecuteAsync(string.Format("DELETE FROM {0}", typeof(T).Name));
         }
 
-        private async Task<DataItemCounts> GetCountableItemCounts<T>() where T : CountableDataItem
+        private async Task<DataItemCounts> GetCountableItemCounts<T>() where T : CountableDataItem, new()
         {
             return await GetCountableItemCounts<T>(i => true);
         }
 
-        private async Task<DataItemCounts> GetCountableItemCounts<T>(Func<T, bool> predicate) where T : CountableDataItem
+        private async Task<DataItemCounts> GetCountableItemCounts<T>(Func<T, bool> predicate) where T : CountableDataItem, new()
         {
             var counts = new DataItemCounts();
 
-            counts.TotalItems = await m_connection.ExecuteScalarAsync<int>(string.Format("SELECT count(*) FROM {0}", typeof(T).Name));
-            counts.NewItems = await m_connection.ExecuteScalarAsync<int>(string.Format("SELECT COUNT(*) FROM {0} WHERE {1}", typeof(T).Name, nameof(CountableDataItem.IsNew)));
+            var items = (await m_connection.Table<T>("GetCountableItemCounts"))?.Where(predicate).ToList() ?? new List<T>();
+            counts.TotalItems = items.Count;
+            counts.NewItems = items.Count(i => i.IsNew);
 
             return counts;
         }
@@ -389,12 +391,12 @@ namespace Zalretor.Chauffeur.LocalData
                 // remove the dequeued item from the queue
                 int returnVal = 0;
 
-                if (item is AutoPrimaryKey)
+                if (result is AutoPrimaryKey)
                 {
                     returnVal = await m_connection.ExecuteAsync(string.Format("DELETE FROM {0} WHERE {1} = {2}",
-                            item.GetType().Name,
+                            result.GetType().Name,
                             nameof(AutoPrimaryKey.ID),
-                            ((item as AutoPrimaryKey)?.ID)));
+                            ((result as AutoPrimaryKey)?.ID)));
                 }
                 else
                 {
