@@ -578,7 +578,11 @@ namespace Zalretor.Chauffeur.Platform
                 }
                 else
                 {
-                    // We've got a lock on a good provider already...
+                    // We've got a lock on a good provider already; renew it so current report intervals apply
+                    if (m_locationMetrics.Provider == LocationProvider.Gps)
+                    {
+                        RequestLocationUpdates(LocationManager.GpsProvider);
+                    }
                     status = true;
                 }
 
