@@ -101,6 +101,7 @@ namespace Zalretor.Chauffeur.Platform
                 string header = " DateTime: , Level: , Component: , Message: \n";
 
                 m_logFilePath = Android.OS.Environment.GetExternalStoragePublicDirectory(sFileName);
+                m_logFilePath.ParentFile?.Mkdirs();
                 m_logFileWriter = new Java.IO.FileWriter(m_logFilePath);
                 m_logFileWriter.Write(header);
                 m_logFileWriter.Flush();

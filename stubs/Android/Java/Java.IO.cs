@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Java.IO.File (a path) and Java.IO.FileWriter (writes text to that file).
+// Stand-in for Mono.Android's Java.IO.File (a path; Mkdirs creates it as a folder) and Java.IO.FileWriter (writes text to that file).
 using System.IO;
 
 namespace Java.IO
@@ -15,6 +15,16 @@ namespace Java.IO
         public string Path => m_path;
 
         public string AbsolutePath => System.IO.Path.GetFullPath(m_path);
+
+        public File ParentFile => System.IO.Path.GetDirectoryName(AbsolutePath) is string parent ? new File(parent) : null;
+
+        public bool Mkdirs()
+        {
+            if (Directory.Exists(m_path))
+                return false;
+            Directory.CreateDirectory(m_path);
+            return true;
+        }
     }
 
     public class FileWriter : Java.Lang.Object
