@@ -20,7 +20,7 @@ namespace Zalretor.Chauffeur.Platform
 
         private Android.Content.Intent GetIntent(double latitude, double longitude)
         {
-            var intent = new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(string.Format(intentFormat, latitude, longitude)));
+            var intent = new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(string.Format(System.Globalization.CultureInfo.InvariantCulture, intentFormat, latitude, longitude)));
             intent.SetFlags(ActivityFlags.NewTask);
             return intent;
         }
