@@ -31,8 +31,8 @@ namespace Zalretor.Chauffeur.Platform
 
         public async Task<string> GetTokenAndSetID()
         {
-            notificationService.ID = await CrossFirebaseCloudMessaging.Current.GetTokenAsync();
-            return notificationService.ID;
+            ID = await CrossFirebaseCloudMessaging.Current.GetTokenAsync();
+            return ID;
         }
 
         public static Action<object> RawMessageHandler { get; set; }
@@ -146,11 +146,18 @@ namespace Zalretor.Chauffeur.Platform
         /// <param name="newToken"></param>
         public override async void OnNewToken(string newToken)
         {
-            base.OnNewToken(newToken);
-            await CrossFirebaseCloudMessaging.Current.CheckIfValidAsync();
-            var token = await CrossFirebaseCloudMessaging.Current.GetTokenAsync();
-            if (token != null)
-                ID = token;
+            try
+            {
+                base.OnNewToken(newToken);
+                await CrossFirebaseCloudMessaging.Current.CheckIfValidAsync();
+                var token = await CrossFirebaseCloudMessaging.Current.GetTokenAsync();
+                if (token != null)
+                    ID = token;
+            }
+            catch (Exception ex)
+            {
+                LogService?.Application?.Error(ComponentName, ex.ToString());
+            }
         }
     }
 }
