@@ -40,7 +40,7 @@ public class DoorStopService : Service
             if (Build.VERSION.SdkInt >= BuildVersionCodes.Q)
             {
                 if (AndroidX.Core.Content.ContextCompat.CheckSelfPermission(this, "android.permission.ACCESS_FINE_LOCATION") == global::Android.Content.PM.Permission.Granted
-                    && AndroidX.Core.Content.ContextCompat.CheckSelfPermission(this, "android.permission.ACCESS_COARSE_LOCATION") == global::Android.Content.PM.Permission.Granted)
+                    || AndroidX.Core.Content.ContextCompat.CheckSelfPermission(this, "android.permission.ACCESS_COARSE_LOCATION") == global::Android.Content.PM.Permission.Granted)
                 {
                     StartForeground(startId, m_notification, global::Android.Content.PM.ForegroundService.Location);
                 }
@@ -53,11 +53,11 @@ public class DoorStopService : Service
         else
             LogService?.Application.Warning(TAG, "Notification was NULL");
 
-        RefreshState();
-
         Entities.ApplicationContext.UserChanged += RefreshState;
         Entities.ApplicationContext.CurrentReservationChanged += ApplicationContext_CurrentReservationChanged;
         Entities.ApplicationContext.NetworkStatusChanged += RefreshNotification;
+
+        RefreshState();
 
         return StartCommandResult.Sticky;
     }
@@ -141,7 +141,7 @@ public class DoorStopService : Service
         Intent pendingControlIntent = PackageManager.GetLaunchIntentForPackage(PackageName);
         pendingControlIntent.AddFlags(ActivityFlags.ClearTop);
 
-        PendingIntent mainAppIntent = PendingIntent.GetActivity(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity, 0, pendingControlIntent, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
+        PendingIntent mainAppIntent = PendingIntent.GetActivity(this, 0, pendingControlIntent, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
 
         bool createFirebaseChannel = m_notificationChannel == null && Build.VERSION.SdkInt >= BuildVersionCodes.O;
 
