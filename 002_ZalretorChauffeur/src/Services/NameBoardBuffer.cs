@@ -39,11 +39,21 @@ namespace Zalretor.Chauffeur.Services
                     Directory.CreateDirectory(folder);
                     var fetched = await session.GetNameBoardStream(nameBoard, (stream, fileName) =>
                     {
-                        path = Path.Combine(folder, prefix + SafeName(string.IsNullOrEmpty(fileName) ? "NameBoard.pdf" : fileName));
-                        using (var file = File.Create(path))
+                        var target = Path.Combine(folder, prefix + SafeName(string.IsNullOrEmpty(fileName) ? "NameBoard.pdf" : fileName));
+                        var temp = Path.Combine(folder, "~" + Path.GetFileName(target) + ".tmp");
+                        try
                         {
-                            stream.CopyTo(file);
+                            using (var file = File.Create(temp))
+                            {
+                                stream.CopyTo(file);
+                            }
+                            File.Copy(temp, target, true);
                         }
+                        finally
+                        {
+                            File.Delete(temp);
+                        }
+                        path = target;
                     });
                     if (fetched && path != null)
                     {
