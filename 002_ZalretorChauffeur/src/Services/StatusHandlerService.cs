@@ -310,14 +310,14 @@ namespace Zalretor.Chauffeur.Services
 
 					// takes the Driver ID from another account when a reservation is current and no Driver ID is known
 					if (!string.IsNullOrEmpty(currentDevice.ReservationID) && currentDevice.ReservationID != "0"
-						&& currentDevice.DriverID == null)
+						&& currentDevice.DriverID == "0")
 					{
 						string driverId = ApplicationContext.AllAccounts?
 							.FirstOrDefault(acc => !string.IsNullOrEmpty(acc.TrackingDriverID)
 								&& acc.TrackingDriverID != "0")
-							.TrackingDriverID;
+							?.TrackingDriverID;
 
-						currentDevice.DriverID = driverId;
+						currentDevice.DriverID = driverId ?? "0";
 					}
 				}
 
