@@ -79,15 +79,18 @@ namespace Zalretor.Chauffeur.Services
 			var item = new NotificationItem { Text = note.Body ?? note.Title };
 			item.ClickAction = () =>
 			{
-				Notifications.Remove(item);
+				lock (Notifications)
+					Notifications.Remove(item);
 				NotificationsChanged.Fire(this);
 			};
-			Notifications.Add(item);
+			lock (Notifications)
+				Notifications.Add(item);
 			NotificationsChanged.Fire(this);
 		}
 
 		void Db_Error(object sender, Exception e)
 		{
+			lock (Notifications)
 			if (!Notifications.Contains(m_databaseNotification))
 			{
 				Notifications.Add(m_databaseNotification);
@@ -129,7 +132,8 @@ namespace Zalretor.Chauffeur.Services
 
 								if (ApplicationContext.NetworkDown)
 								{
-									Notifications.Add(m_networkNotification);
+									lock (Notifications)
+										Notifications.Add(m_networkNotification);
 									NotificationsChanged.Fire(this);
 									LogService?.Application.Debug("ApplicationContext_NetworkStatusChanged", "Red bar displayed");
 
@@ -151,6 +155,7 @@ namespace Zalretor.Chauffeur.Services
 										{
 											m_localNotificationService?.Show("Network Down", m_wifiDownNotification.Text, NETWORK_NOTIFICATION_ID);
 
+											lock (Notifications)
 											if (Notifications.Contains(m_networkNotification) && !Notifications.Contains(m_wifiDownNotification))
 											{
 												Notifications.Remove(m_networkNotification);
@@ -159,15 +164,18 @@ namespace Zalretor.Chauffeur.Services
 										}
 										else
 										{
-											//Remove wifi down notification
-											if (Notifications.Contains(m_wifiDownNotification))
+											lock (Notifications)
 											{
-												Notifications.Remove(m_wifiDownNotification);
-											}
+												//Remove wifi down notification
+												if (Notifications.Contains(m_wifiDownNotification))
+												{
+													Notifications.Remove(m_wifiDownNotification);
+												}
 
-											//Re-add the network down message
-											if (!Notifications.Contains(m_networkNotification))
-												Notifications.Add(m_networkNotification);
+												//Re-add the network down message
+												if (!Notifications.Contains(m_networkNotification))
+													Notifications.Add(m_networkNotification);
+											}
 										}
 
 										NotificationsChanged.Fire(this);
@@ -205,8 +213,11 @@ namespace Zalretor.Chauffeur.Services
 					LogService?.Application.Debug("ApplicationContext_NetworkStatusChanged", "Aborted red bar task");
 
 					// Delete notification for network down
-					Notifications.Remove(m_networkNotification);
-					Notifications.Remove(m_wifiDownNotification);
+					lock (Notifications)
+					{
+						Notifications.Remove(m_networkNotification);
+						Notifications.Remove(m_wifiDownNotification);
+					}
 					NotificationsChanged.Fire(this);
 
 					LogService?.Application.Debug("ApplicationContext_NetworkStatusChanged", "Removed Red bar");

@@ -28,7 +28,11 @@ namespace Zalretor.Chauffeur.ViewModels
 
         public NotificationItem[] Notifications
         {
-            get { return m_notificationService.Notifications.ToArray(); }
+            get
+            {
+                lock (m_notificationService.Notifications)
+                    return m_notificationService.Notifications.ToArray();
+            }
         }
 
         public bool HasNotifications
