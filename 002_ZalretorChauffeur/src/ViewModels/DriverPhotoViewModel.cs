@@ -76,7 +76,14 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async o =>
                 {
-                    SetDriverPhoto(await MediaPicker.Default.CapturePhotoAsync());
+                    try
+                    {
+                        SetDriverPhoto(await MediaPicker.Default.CapturePhotoAsync());
+                    }
+                    catch (Exception ex)
+                    {
+                        await NavigationService.DisplayAlert("Error", ex.Message, "OK");
+                    }
                 });
             }
         }
@@ -87,7 +94,14 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    SetDriverPhoto(await MediaPicker.Default.PickPhotoAsync());
+                    try
+                    {
+                        SetDriverPhoto(await MediaPicker.Default.PickPhotoAsync());
+                    }
+                    catch (Exception ex)
+                    {
+                        await NavigationService.DisplayAlert("Error", ex.Message, "OK");
+                    }
                 });
             }
         }
