@@ -64,6 +64,7 @@ namespace Zalretor.Chauffeur.ViewModels
                         SelectedAirportName = SelectedAirport.Name;
                         AirportListIsVisible = false;
                         SelectedFBOName = null;
+                        SelectedFBOId = null;
                         await LoadFBOData();
                     }
                     else if (o is string)
@@ -71,6 +72,7 @@ namespace Zalretor.Chauffeur.ViewModels
                         var codeSubmitted = o as string;
                         AirportListIsVisible = false;
                         SelectedFBOName = null;
+                        SelectedFBOId = null;
                         SelectedAirportName = codeSubmitted?.ToUpper();
                         await LoadFBOData(codeSubmitted);
                     }                       

@@ -172,7 +172,18 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             fbo.TailNumber = "N123AB";
             fbo.FBOPerson = "Front desk";
             fbo.OnLocationNotes = "hangar";
+            // another airport drops the FBO chosen at the first one
+            fbo.OnAcceptAirportSearchClicked.Execute("lga");
+            ChauffeurApp.WaitFor(() => !fbo.SearchingForFbos);
             int before = Page.Alerts.Count;
+            fbo.OnOKClicked.Execute(null);
+            ChauffeurApp.WaitFor(() => Page.Alerts.Count > before);
+            Assert.Equal("All fields are required.", Page.Alerts.Last().Message);
+            fbo.OnAcceptAirportSearchClicked.Execute("jfk");
+            ChauffeurApp.WaitFor(() => fbo.FBOLocations?.Length > 0);
+            fbo.FBOClicked.Execute(null);
+            fbo.OnAcceptFBOClicked.Execute(fbo.ItemList.Single(i => i.ItemName == "Atlantic Aviation"));
+            before = Page.Alerts.Count;
             fbo.OnOKClicked.Execute(null);
             ChauffeurApp.WaitFor(() => Page.Alerts.Count > before);
             Assert.Equal("Location", Page.Alerts.Last().Title);
