@@ -357,6 +357,8 @@ namespace Zalretor.Chauffeur.ViewModels
 
             AllowChangeSelectedAccount = AccountList != null && AccountList.Length > 1;
 
+            IsBusy = false;
+
             #endregion
         }
 

@@ -31,6 +31,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
                 && Count(home, "Market Reservations") == ((JArray)user["MarketReservations"]).Count
                 && Count(home, "Immediate Actions") == ((JArray)user["ImmediateActions"]).Count);
             Assert.Contains(home.Actions, a => a.Name == "Current Reservations");
+            Assert.False(home.IsBusy);
 
             home.AccountClicked.Execute(null);
             Assert.True(home.AccountListIsVisible);
