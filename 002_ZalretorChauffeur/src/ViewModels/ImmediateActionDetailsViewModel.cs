@@ -421,7 +421,7 @@ namespace Zalretor.Chauffeur.ViewModels
                 {
                     SelectedAction.AscAssociateID = Details.AscDriverID;
                 }
-                if (SelectedGreeterContactName != null && Details.AscGreeterContactID != null)
+                if (SelectedGreeterContactName != null && IsSet(Details.AscGreeterContactID))
                 {
                     SelectedAction.AscAssociateID = Details.AscGreeterContactID;
                     SelectedAction.IsGreeterFlag = true;

@@ -168,6 +168,7 @@ namespace Enterprise.Tests.Chauffeur.Jobs
                     ["Details"] = new JObject
                     {
                         ["ReservationSecureID"] = "S-" + id, ["ReferenceNumber"] = "R-" + id, ["CompanyName"] = "Zalretor", ["Market"] = "NYC",
+                        ["AscGreeterContactID"] = "0", // no greeter: the server's unset ID
                         ["DriverCollection"] = new JArray { new JObject { ["DriverID"] = "501", ["DriverName"] = "Dana Driver" }, new JObject { ["DriverID"] = "502", ["DriverName"] = "Sam Second" } },
                         ["VehicleDeviceCollection"] = new JArray { new JObject { ["VehicleDeviceID"] = "D1", ["VehicleDeviceName"] = "Tablet 1" }, new JObject { ["VehicleDeviceID"] = "D2", ["VehicleDeviceName"] = "Tablet 2" } },
                         ["locationCollection"] = new JArray { new JObject { ["SeqNo"] = "1", ["LocationSummary"] = "EWR Terminal A, Newark, NJ" } }
