@@ -149,6 +149,8 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 Zalretor.Chauffeur.Identity.B2CAuthenticationService.Instance.SignOutAsync();
                 UserMessage = "Login failed. Please try logining in again.";
+                IsBusy = false;
+                IsContinueVisible = true;
                 return;
             }
             else

@@ -85,13 +85,23 @@ namespace Enterprise.Tests.Chauffeur.Jobs
             Assert.NotEmpty(mail.GetParcelableArrayListExtra(Android.Content.Intent.ExtraStream));
 
             menu.SelectedItem = menu.MenuItems.First(i => i.Text == "Sign Out");
+            var signIn = (B2CSignIn.B2CSignInStandIn)OpenNETCF.IoC.RootWorkItem.Services.Get<Microsoft.Identity.Client.Extensibility.ICustomWebUi>();
             try
             {
                 ChauffeurApp.WaitFor(() => ApplicationContext.ActiveUser == null && NavigationService.CurrentView is Zalretor.Chauffeur.Views.LoginView);
                 Assert.Contains(Page.Alerts, a => a.Title == "Log Out");
+
+                // a sign-in the driver breaks off leaves its message and Continue to try again
+                var login = NavigationService.GetViewModel<LoginViewModel>();
+                signIn.Refuse = true;
+                login.LoginButtonCommand.Execute(null);
+                ChauffeurApp.WaitFor(() => login.UserMessage == "Login failed. Please try logining in again.");
+                Assert.True(login.IsContinueVisible);
+                Assert.False(login.IsBusy);
             }
             finally
             {
+                signIn.Refuse = false;
                 await AggregatorJobTests.LogBackIn(ChauffeurApp.Aggregator(a => a));
             }
         }
