@@ -271,7 +271,14 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    await PickDocumentImage(MediaPicker.Default.CapturePhotoAsync());
+                    try
+                    {
+                        await PickDocumentImage(MediaPicker.Default.CapturePhotoAsync());
+                    }
+                    catch (Exception ex)
+                    {
+                        LogService?.Application?.Error(nameof(UploadDocumentsViewModel), $"CapturePhoto: {ex}");
+                    }
                 });
             }
         }
@@ -282,7 +289,14 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    await PickDocumentImage(MediaPicker.Default.PickPhotoAsync());
+                    try
+                    {
+                        await PickDocumentImage(MediaPicker.Default.PickPhotoAsync());
+                    }
+                    catch (Exception ex)
+                    {
+                        LogService?.Application?.Error(nameof(UploadDocumentsViewModel), $"PickPhoto: {ex}");
+                    }
                 });
             }
         }
