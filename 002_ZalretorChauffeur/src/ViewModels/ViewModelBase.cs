@@ -15,9 +15,6 @@ namespace Zalretor.Chauffeur.ViewModels
 
         public ViewModelBase() : this(0)
         {
-            m_notificationService = RootWorkItem.Services.Get<UserNotificationService>();
-            if (m_notificationService != null)
-                m_notificationService.NotificationsChanged += notificationService_NotificationsChanged;
         }
 
         void notificationService_NotificationsChanged(object sender, EventArgs e)
@@ -42,6 +39,10 @@ namespace Zalretor.Chauffeur.ViewModels
 
         public ViewModelBase(int refreshIntervalSeconds)
         {
+            m_notificationService = RootWorkItem.Services.Get<UserNotificationService>();
+            if (m_notificationService != null)
+                m_notificationService.NotificationsChanged += notificationService_NotificationsChanged;
+
             // if this is a polling VM, start the poll
             if (refreshIntervalSeconds > 0)
                 Microsoft.Maui.Controls.Device.StartTimer(TimeSpan.FromSeconds(refreshIntervalSeconds), () =>
@@ -92,6 +93,9 @@ namespace Zalretor.Chauffeur.ViewModels
         {
             get
             {
+                if (m_stringService == null)
+                    m_stringService = RootWorkItem.Services.Get<IStringService>();
+
                 return m_stringService;
             }
         }
