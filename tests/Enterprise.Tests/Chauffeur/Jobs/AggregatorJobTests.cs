@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Issue 6 (DataAggregatorService) and job 13 (Use Mocks).
+    // The data hub (DataAggregatorService) and the Use Mocks setting.
     public class AggregatorJobTests
     {
         [Fact]

@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Job 12: what runs in the background.
+    // What runs in the background.
     public class BackgroundJobTests
     {
         [Fact]

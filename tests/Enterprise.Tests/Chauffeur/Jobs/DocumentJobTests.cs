@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Jobs 8 and 10: the driver's location and photo, and document uploads, with pictures from the device's
+    // The driver's location and photo, and document uploads, with pictures from the device's
     // camera or gallery.
     public class DocumentJobTests
     {

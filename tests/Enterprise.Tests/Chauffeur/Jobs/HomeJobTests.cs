@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Job 3: the home page after log-in.
+    // The home page after log-in.
     public class HomeJobTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Job 4: immediate actions, their survey and their confirmation.
+    // Immediate actions, their survey and their confirmation.
     public class ImmediateActionJobTests
     {
         [Fact]

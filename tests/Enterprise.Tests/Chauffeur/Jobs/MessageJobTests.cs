@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Job 7: messages.
+    // Messages.
     public class MessageJobTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Jobs 5 and 6: market reservations and current reservations.
+    // Market reservations and current reservations.
     public class ReservationJobTests
     {
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Job 11: the settings and the main menu.
+    // The settings and the main menu.
     public class SettingsJobTests
     {
         [Fact]

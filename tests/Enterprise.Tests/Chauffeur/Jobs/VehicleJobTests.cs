@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Chauffeur.Jobs
 {
-    // Job 9: the vehicle plate.
+    // The vehicle plate.
     public class VehicleJobTests
     {
         [Fact]
