@@ -120,7 +120,7 @@ namespace Zalretor.Chauffeur.Constants
         Canceled,
         CarNotUsed,
         ConfirmCharges,
-        GiveBack = Canceled, // the state bar's Give Back: the view model opens the give-back reasons for it
+        GiveBack = Canceled, // the state bar's Give Back, which the trip page's view model handles as Canceled: it opens the give-back reasons
         MinsFromDrop = 4,
         Moved,
         NoContact

@@ -49,7 +49,7 @@ namespace Zalretor.Chauffeur.Entities
         private DateTime m_pickupTime;
         private DateTime m_spotTime;
         private DateTime m_tripEndTimeUTC;
-        private ReservationState m_currentState = ReservationState.Unavailable; // not started: the trip page offers its first step
+        private ReservationState m_currentState = ReservationState.Unavailable; // a trip not started is Unavailable, which the trip page's view model reads as not started
         private DateTime? m_startedTime;
         private DateTime? m_onLocationTime;
         private DateTime? m_pOBTime;
