@@ -115,7 +115,7 @@ namespace Zalretor.Chauffeur.ViewModels
                     if (m_driverPhotoDetail.DocumentFileName != null)
                     {
                         var response = await m_aggregator.UploadDriverPhotoAsync(m_driverPhotoDetail);
-                        if (response?.StatusCode == "00")
+                        if (response?.StatusCode == Status.SuccessCode)
                         {
                             await NavigationService.DisplayAlert("Success", photoUploadSucess, "OK");
                             DriverImageSource = null;

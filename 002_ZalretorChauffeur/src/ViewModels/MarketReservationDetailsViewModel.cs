@@ -183,7 +183,7 @@ namespace Zalretor.Chauffeur.ViewModels
             if (await apiService.IsServerAvailable() && Details != null)
             {
                 var swapResponse = await m_aggregator.SwapMarketReservationAsync(Details);
-                if (swapResponse?.StatusCode != "00")
+                if (swapResponse?.StatusCode != BaseResponse.StatusCodeSuccess)
                 {   
                     if((swapResponse?.StatusMessage).IsNullOrEmpty())
                         await NavigationService.DisplayAlert("Market Reservation", "The Reservation is currently unavailable. Please try again later.", "Ok");
