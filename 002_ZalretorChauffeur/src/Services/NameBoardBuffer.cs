@@ -47,7 +47,7 @@ namespace Zalretor.Chauffeur.Services
                             {
                                 stream.CopyTo(file);
                             }
-                            File.Copy(temp, target, true);
+                            File.Move(temp, target, true);
                         }
                         finally
                         {
