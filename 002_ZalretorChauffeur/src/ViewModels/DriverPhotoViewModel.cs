@@ -76,14 +76,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async o =>
                 {
-                    try
-                    {
-                        SetDriverPhoto(await MediaPicker.Default.CapturePhotoAsync());
-                    }
-                    catch (Exception ex)
-                    {
-                        await NavigationService.DisplayAlert("Error", ex.Message, "OK");
-                    }
+                    await SetDriverPhoto(() => MediaPicker.Default.CapturePhotoAsync());
                 });
             }
         }
@@ -94,14 +87,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    try
-                    {
-                        SetDriverPhoto(await MediaPicker.Default.PickPhotoAsync());
-                    }
-                    catch (Exception ex)
-                    {
-                        await NavigationService.DisplayAlert("Error", ex.Message, "OK");
-                    }
+                    await SetDriverPhoto(() => MediaPicker.Default.PickPhotoAsync());
                 });
             }
         }
@@ -136,17 +122,26 @@ namespace Zalretor.Chauffeur.ViewModels
 
         #endregion  //Commands
 
-        // keeps a copy of the photo in the DriverPhoto folder (NavBackClicked deletes it) and shows it
-        private void SetDriverPhoto(FileResult photo)
+        // keeps a copy of the photo taken or chosen in the DriverPhoto folder (NavBackClicked deletes it) and shows it;
+        // a camera or gallery that fails is shown as an error
+        private async Task SetDriverPhoto(Func<Task<FileResult>> taking)
         {
-            if (photo == null)
-                return;
+            try
+            {
+                var photo = await taking();
+                if (photo == null)
+                    return;
 
-            directoryPath = Path.Combine(global::Android.App.Application.Context.CacheDir.AbsolutePath, directoryName);
-            Directory.CreateDirectory(directoryPath);
-            m_driverPhotoDetail.DocumentFileName = Path.Combine(directoryPath, photo.FileName);
-            File.Copy(photo.FullPath, m_driverPhotoDetail.DocumentFileName, true);
-            DriverImageSource = ImageSource.FromFile(m_driverPhotoDetail.DocumentFileName);
+                directoryPath = Path.Combine(global::Android.App.Application.Context.CacheDir.AbsolutePath, directoryName);
+                Directory.CreateDirectory(directoryPath);
+                m_driverPhotoDetail.DocumentFileName = Path.Combine(directoryPath, photo.FileName);
+                File.Copy(photo.FullPath, m_driverPhotoDetail.DocumentFileName, true);
+                DriverImageSource = ImageSource.FromFile(m_driverPhotoDetail.DocumentFileName);
+            }
+            catch (Exception ex)
+            {
+                await NavigationService.DisplayAlert("Error", ex.Message, "OK");
+            }
         }
     }
 }

@@ -271,14 +271,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    try
-                    {
-                        await PickDocumentImage(MediaPicker.Default.CapturePhotoAsync());
-                    }
-                    catch (Exception ex)
-                    {
-                        LogService?.Application?.Error(nameof(UploadDocumentsViewModel), $"CapturePhoto: {ex}");
-                    }
+                    await PickDocumentImage(() => MediaPicker.Default.CapturePhotoAsync());
                 });
             }
         }
@@ -289,14 +282,7 @@ namespace Zalretor.Chauffeur.ViewModels
             {
                 return new Command(async () =>
                 {
-                    try
-                    {
-                        await PickDocumentImage(MediaPicker.Default.PickPhotoAsync());
-                    }
-                    catch (Exception ex)
-                    {
-                        LogService?.Application?.Error(nameof(UploadDocumentsViewModel), $"PickPhoto: {ex}");
-                    }
+                    await PickDocumentImage(() => MediaPicker.Default.PickPhotoAsync());
                 });
             }
         }
@@ -365,14 +351,21 @@ namespace Zalretor.Chauffeur.ViewModels
             RaisePropertyChanged(nameof(ShowExpirationDateSelection));
         }
 
-        // the picture taken or chosen (none when the user cancelled) is the document's file
-        private async Task PickDocumentImage(Task<FileResult> picking)
+        // the picture taken or chosen (none when the user cancelled) is the document's file; a camera or gallery that fails is logged
+        private async Task PickDocumentImage(Func<Task<FileResult>> picking)
         {
-            var picture = await picking;
-            if (picture != null)
+            try
             {
-                m_documentFilePath = picture.FullPath;
-                DocumentImageSource = ImageSource.FromFile(picture.FullPath);
+                var picture = await picking();
+                if (picture != null)
+                {
+                    m_documentFilePath = picture.FullPath;
+                    DocumentImageSource = ImageSource.FromFile(picture.FullPath);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogService?.Application?.Error(nameof(UploadDocumentsViewModel), $"PickDocumentImage: {ex}");
             }
         }
 
