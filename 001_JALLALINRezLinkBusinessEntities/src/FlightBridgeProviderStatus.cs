@@ -18,6 +18,6 @@ namespace JALLALIN.RezLink.BusinessEntities
 
         Ordered = 0x9,
 
-        InPosition = 0x1
+        InPosition = 0xA
     }
 }

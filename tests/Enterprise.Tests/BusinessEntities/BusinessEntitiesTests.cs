@@ -24,6 +24,8 @@ namespace Enterprise.Tests.BusinessEntities
             Assert.Contains("ReservationChargesID=\"42\"", xml);
             Assert.Equal(42, back.ReservationChargesID);
             Assert.False(back.ActiveFlag);
+            Assert.Contains("<ProviderStatus>InPosition</ProviderStatus>", XmlSerializerDeserializer.GetSerializedXmlString(
+                new FlightBridgeConfirmationRequest { ProviderStatus = FlightBridgeProviderStatus.InPosition }).ToString());
         }
 
         [Fact]
