@@ -4,6 +4,12 @@ namespace _Microsoft.Android.Resource.Designer
 {
     public abstract class ResourceConstant
     {
+        // From the app's Resources/drawable folder.
+        public static class Drawable
+        {
+            public const int notification_status = 0x7F080103;
+        }
+
         // From the app's Resources/mipmap folder.
         public static class Mipmap
         {

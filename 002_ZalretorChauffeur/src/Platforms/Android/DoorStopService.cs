@@ -180,7 +180,7 @@ public class DoorStopService : Service
         else
         {
             AndroidX.Core.App.NotificationCompat.Builder m_builder = new AndroidX.Core.App.NotificationCompat.Builder(this, m_notificationChannelName)
-                .SetSmallIcon(2131165443)
+                .SetSmallIcon(Resource.Drawable.notification_status)
                 .SetContentTitle(message)
                 .SetContentIntent(mainAppIntent)
                 .SetShowWhen(false);
