@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 
 namespace Zalretor.Chauffeur.Platform
 {
-    [Service(Exported = false), IntentFilter(new[] { "com.google.firebase.MESSAGING_EVENT" }), IntentFilter(new[] { "com.google.firebase.INSTANCE_ID_EVENT" })]
+    [Service(Exported = false), IntentFilter(new[] { "com.google.firebase.INSTANCE_ID_EVENT" })]
     public class AndroidNotificationService : FirebaseMessagingService, IPushNotifications
     {
         const string ComponentName = "AndroidNotificationService";
